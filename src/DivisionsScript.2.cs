@@ -4,26 +4,9 @@ using TMPro;
 
 
 
-public class DivisionsScript : MonoBehaviour
+public partial class DivisionsScript : MonoBehaviour
 {  
-    [Header("Object Refrences")]
-    public GameObject LeagueA;
-    public GameObject LeagueB;
-    public GameObject LeagueC;
-    public Button ArrowUp;
-    public Button ArrowDown;
-    public TextMeshProUGUI tourneyNameText;
 
-    /// <summary>
-    /// This holds the index of the visible division, 0 to 2. Its starting value must match
-    /// whichever panel is visible at start, since Arrow only moves relative to it.
-    /// </summary>
-    public int CurrentLeague;
-    /// <summary>
-    /// This is the base tournament label. The division letter is appended after a space, so a base
-    /// name of "Cup" is shown as "Cup B".
-    /// </summary>
-    public string tourneyName;
     
     
     /// <summary>

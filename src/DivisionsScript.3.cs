@@ -188,6 +188,7 @@ public partial class DivisionsScript : MonoBehaviour
                 simObject.GetComponent<Simulation>().GS16GroupStageM.GetComponent<GroupStageScript>().MatchesInt = LeagueA.GetComponent<LeagueScript>().matchesInt;
                 simObject.GetComponent<Simulation>().GS16GroupStageN.GetComponent<GroupStageScript>().MatchesInt = LeagueA.GetComponent<LeagueScript>().matchesInt;
                 simObject.GetComponent<Simulation>().GS16GroupStageO.GetComponent<GroupStageScript>().MatchesInt = LeagueA.GetComponent<LeagueScript>().matchesInt;
+                simObject.GetComponent<Simulation>().GS16GroupStageP.GetComponent<GroupStageScript>().MatchesInt = LeagueA.GetComponent<LeagueScript>().matchesInt;
 
 
                 // The 8-group stages also get League A's match count here, even though this branch

@@ -8,6 +8,6 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Declares no members, so as a component it adds no behaviour.
 /// </summary>
-public class DivisionsScript : MonoBehaviour
+public partial class DivisionsScript : MonoBehaviour
 {
 }

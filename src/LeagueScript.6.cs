@@ -218,6 +218,17 @@ public partial class LeagueScript : MonoBehaviour
         PenTimesA.Clear();
         PenTimesB.Clear();
 
+        //Show the pairing on the match screen
+        for (int side = 0; side < 2; side++)
+        {
+            Transform slot = matchScren.transform.GetChild(counter).GetChild(side);
+            if (slot.childCount > 0)
+            {
+                Destroy(slot.GetChild(0).gameObject);
+            }
+            Instantiate(Teams[side == 0 ? teamPosA : teamPosB], slot).transform.SetSiblingIndex(0);
+        }
+
         //Get nation data
         NationLevelA = matchScren.transform.GetChild(counter).GetChild(0).GetChild(0).GetComponent<NationScript>().NationLevel;
         // Side A is read from child 0 and side B from child 1 of the row at index counter in

@@ -271,4 +271,56 @@ public partial class LeagueScript : MonoBehaviour
             }
         }
     }
+
+    //Plays the next round
+    public void SimStart()
+    {
+        //Saves the teams when play starts, for reloading
+        if (!siming)
+        {
+            siming = true;
+            for (int i = 0; i < teamsInt; i++)
+            {
+                PlayerPrefs.SetInt("League" + "ABC"[LeagueID] + "Team" + i, Teams[i].GetComponent<NationScript>().ID);
+            }
+        }
+
+        // Position 0 meets the position that the stage's rows in Connector leave out.
+        int teamPosB = (teamsInt == 4 || teamsInt == 8) ? r + 1 : 2 * r % (teamsInt - 1);
+        if (teamPosB == 0)
+        {
+            teamPosB = teamsInt - 1;
+        }
+        int stage = r;
+        r++;
+        StartCoroutine(Connector(0, teamPosB, stage));
+    }
+
+    //Called when the last round of a leg is done
+    public void Simulate()
+    {
+        if (v < matchesInt)
+        {
+            v++;
+            r = 0;
+            if (simObject.GetComponent<Simulation>().Automatic)
+            {
+                SimStart();
+            }
+            else if (GameModeDivision == 0)
+            {
+                gameObject.transform.parent.GetChild(1).GetComponent<Button>().interactable = true;
+            }
+            else if (GameModeDivision == 1)
+            {
+                gameObject.transform.parent.GetChild(3).GetComponent<Button>().interactable = true;
+            }
+        }
+        else
+        {
+            complte = true;
+            w = 0;
+            SortSetup();
+        }
+    }
 }

@@ -6,48 +6,13 @@ using TMPro;
 /// Shows one view of the bracket at a time by toggling panel GameObjects and button
 /// interactability. Every public method is meant to be wired to a UI button.
 /// </summary>
-public class Simulation : MonoBehaviour
+public partial class Simulation : MonoBehaviour
 {
     //grid
-    public GameObject KnockoutStage;
-    /// <summary>
-    /// Each round panel is toggled on its own, so the view methods must keep exactly one of these
-    /// four, or none, active.
-    /// </summary>
-    public GameObject QuarterFinal;
-    public GameObject SemiFinal;
-    public GameObject Final;
 
     //left column Group Stages 8
-    [Header("Group Stages 8 Variables")]
-    public GameObject GS8;
-    public GameObject GS8GroupStageA;
-    public GameObject GS8GroupStageB;
-    public GameObject GS8GroupStageC;
-    public GameObject GS8GroupStageD;
-    public GameObject GS8GroupStageE;
-    public GameObject GS8GroupStageF;
-    public GameObject GS8GroupStageG;
-    public GameObject GS8GroupStageH;
 
     //right column group stages 16
-    public GameObject GS16GroupStageA;
-    public GameObject GS16GroupStageB;
-    public GameObject GS16GroupStageC;
-    public GameObject GS16GroupStageD;
-    public GameObject GS16GroupStageE;
-    public GameObject GS16GroupStageF;
-    public GameObject GS16GroupStageG;
-    public GameObject GS16GroupStageH;
-    public GameObject GS16GroupStageI;
-    public GameObject GS16GroupStageJ;
-    public GameObject GS16GroupStageK;
-    public GameObject GS16GroupStageL;
-    public GameObject GS16GroupStageM;
-    public GameObject GS16GroupStageN;
-    public GameObject GS16GroupStageO;
-    public GameObject GS16GroupStageP;
-    public GameObject GS16OtherButton;
 
 
     //GS8 functions

@@ -793,9 +793,9 @@ public partial class Simulation : MonoBehaviour
                         {
                             if (PlayerPrefs.GetInt("LeagueBTeam" + c) == canvas.GetComponent<NationSelecetion>().BackUp[i].GetComponent<NationScript>().ID)
                             {
-                                Division.GetComponent<DivisionsScript>().LeagueA.GetComponent<LeagueScript>().Teams[c] =
+                                Division.GetComponent<DivisionsScript>().LeagueB.GetComponent<LeagueScript>().Teams[c] =
                                     canvas.GetComponent<NationSelecetion>().BackUp[i];
-                                Division.GetComponent<DivisionsScript>().LeagueA.GetComponent<LeagueScript>().Refresh();
+                                Division.GetComponent<DivisionsScript>().LeagueB.GetComponent<LeagueScript>().Refresh();
                             }
                         }
                     }
@@ -805,9 +805,9 @@ public partial class Simulation : MonoBehaviour
                         {
                             if (PlayerPrefs.GetInt("LeagueCTeam" + d) == canvas.GetComponent<NationSelecetion>().BackUp[i].GetComponent<NationScript>().ID)
                             {
-                                Division.GetComponent<DivisionsScript>().LeagueA.GetComponent<LeagueScript>().Teams[d] =
+                                Division.GetComponent<DivisionsScript>().LeagueC.GetComponent<LeagueScript>().Teams[d] =
                                     canvas.GetComponent<NationSelecetion>().BackUp[i];
-                                Division.GetComponent<DivisionsScript>().LeagueA.GetComponent<LeagueScript>().Refresh();
+                                Division.GetComponent<DivisionsScript>().LeagueC.GetComponent<LeagueScript>().Refresh();
                             }
                         }
                     }

@@ -7,37 +7,11 @@ using UnityEngine.UI;
 /// the quarter-finals, 3 the semi-finals, 4 the final plus third-place match. Each round container
 /// holds one child per match, and each match holds two team slots.
 /// </summary>
-public class Simulation : MonoBehaviour
+public partial class Simulation : MonoBehaviour
 {
-    /// <summary>
-    /// Only the values 1 to 4 do anything. With any other value, every public method here returns
-    /// without changing anything.
-    /// </summary>
-    public int ElimniationStage;
-    [Header("Teams objects for each stage")]
-    public GameObject[] KnockoutStageTeams;
-    public GameObject[] QuarterFinalTeams;
-    public GameObject[] SemiFinalTeams;
-    public GameObject[] ThirdTeams;
-    public GameObject[] FinalTeams;
 
-    [Header("Search Variables")]
-    public string search;
-    public bool foundSearch;
 
-    public GameObject KnockoutStage;
-    public GameObject QuarterFinal;
-    public GameObject SemiFinal;
-    public GameObject Final;
 
-    public GameObject canvas;
-    /// <summary>
-    /// Zero-based index of the slot the user picked. It is set by CurrentTeam and read by
-    /// ChangeNat, so CurrentTeam must run before a nation is assigned.
-    /// </summary>
-    int currentTeamInt;
-    [Header("Group Stages 4 Variables")]
-    public GameObject GS4;
 
     /// <summary>
     /// Rebuilds only the round that is currently active. Each slot is expected to hold at most one

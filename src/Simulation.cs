@@ -28,6 +28,7 @@ public partial class Simulation : MonoBehaviour
     public bool Automatic;
     bool reloadingTournament = false;
     public int GameMode;
+    public static class gMode { public const int SimDiv = 1; }
     public int GroupStages;
     public int ElimniationStage;
     public int LeagueTeams;
