@@ -61,11 +61,11 @@ public class loading : MonoBehaviour
         //Auto Teams happen
         if(a == 0 && b > 0)
         {
-            // The denominator is nations * 2 + texts + "Created" pref + 1. For example, nations
+            // The denominator is nations * 2 + texts + "CreatedInt" pref + 1. For example, nations
             // 10, texts 4 and Created 2 give 27; with c 3, b 5 and d 1 the bar shows 19 / 27 ≈
             // 0.70. This branch adds nations itself to the numerator, so the bar is treated as
             // past the first pass over the nations.
-            Slider = ((c + b + nations + d) / (nations * 2 + texts + PlayerPrefs.GetInt("Created", 0) + 1));   // Calculate the current progress.  
+            Slider = ((c + b + nations + d) / (nations * 2 + texts + PlayerPrefs.GetInt("CreatedInt", 0) + 1));   // Calculate the current progress.  
             
             // The label is written only when it differs, so the text is not reassigned every
             // frame. A language outside these six leaves the label unchanged.
@@ -128,14 +128,14 @@ public class loading : MonoBehaviour
         {
             // With a and b both 0 and only d equal to 1, only the progress moves and the label
             // keeps its earlier text.
-            Slider = ((c + d) / (nations * 2 + texts + PlayerPrefs.GetInt("Created", 0) + 1));   // Calculate the current progress.  
+            Slider = ((c + d) / (nations * 2 + texts + PlayerPrefs.GetInt("CreatedInt", 0) + 1));   // Calculate the current progress.  
         }
 
         else if (a == 0 && b == 0 && d > 1)
         {
             // Same denominator as the other branches, so the bar stays on one scale while the
             // phase changes; only c and d count here.
-            Slider = ((c + d) / (nations * 2 + texts + PlayerPrefs.GetInt("Created", 0) + 1));   // Calculate the current progress.  
+            Slider = ((c + d) / (nations * 2 + texts + PlayerPrefs.GetInt("CreatedInt", 0) + 1));   // Calculate the current progress.  
 
             if (PlayerPrefs.GetString("Language", "en") == "en")
             {
@@ -196,7 +196,7 @@ public class loading : MonoBehaviour
         {
             // Reached when a is nonzero, or when a and b are 0 and d is 0 or below. All four
             // counters count toward the progress.
-            Slider = ((c + b + a + d) / (nations * 2 + texts + PlayerPrefs.GetInt("Created", 0) + 1));   // Calculate the current progress. 
+            Slider = ((c + b + a + d) / (nations * 2 + texts + PlayerPrefs.GetInt("CreatedInt", 0) + 1));   // Calculate the current progress. 
             
             if(PlayerPrefs.GetString("Language", "en") == "en")
             {

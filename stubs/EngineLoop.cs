@@ -56,10 +56,18 @@ namespace UnityEngine
 
         internal static void RequestScene(int index) => pendingScene = index;
 
-        public static T Find<T>() where T : Component
+        /// <summary>The loaded objects, active or not.</summary>
+        public static IReadOnlyList<GameObject> Objects => objects;
+
+        public static T Find<T>() where T : Component => (T)Find(typeof(T));
+
+        /// <summary>The first component of this type on an active loaded object.</summary>
+        public static Component Find(Type type)
         {
             foreach (GameObject o in objects)
-                if (!o.destroyed && o.activeInHierarchy && o.GetComponent<T>() is T c) return c;
+                if (!o.destroyed && o.activeInHierarchy)
+                    foreach (Component c in o.components)
+                        if (type.IsInstanceOfType(c)) return c;
             return null;
         }
 
@@ -110,10 +118,10 @@ namespace UnityEngine
             {
                 if (Time >= end) return false;
                 // Nothing happens between now and the next due call except Updates: jump there.
-                if (!coroutines.Exists(r => r.everyFrame) && !behaviours.Exists(b => b.awoken && !b.started && Live(b) && b.enabled))
+                if (pendingScene < 0 && toDestroy.Count == 0 && !coroutines.Exists(r => r.everyFrame) && !behaviours.Exists(b => b.awoken && !b.started && Live(b) && b.enabled))
                 {
-                    float next = Math.Min(NextDue(), end);
-                    if (next > Time + FrameTime) Time = next - FrameTime;
+                    float next = NextDue();
+                    if (next < end && next > Time + FrameTime) Time = next - FrameTime;
                 }
                 Frame();
             }

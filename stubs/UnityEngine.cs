@@ -35,7 +35,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
-        [NonSerialized] internal bool activeSelf = true;
+        [NonSerialized] internal bool selfActive = true;
         public string tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -51,11 +51,12 @@ namespace UnityEngine
 
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
-        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeSelf => selfActive;
+        public bool activeInHierarchy => selfActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
-            activeSelf = value;
+            selfActive = value;
             if (value) EngineLoop.AwakeTree(this);
         }
 
@@ -71,6 +72,7 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.owner = this;
+            if (type.Assembly != typeof(Object).Assembly) Cloner.FillSerialized(c);
             components.Add(c);
             if (c is Behaviour b) EngineLoop.behaviours.Add(b);
             if (activeInHierarchy) EngineLoop.AwakeTree(this);
@@ -256,10 +258,23 @@ namespace UnityEngine
             return map[original];
         }
 
+        /// <summary>The engine gives a script's serialized lists, arrays and strings an empty value.</summary>
+        internal static void FillSerialized(Component c)
+        {
+            for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsNotSerialized || f.IsInitOnly || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetValue(c) != null) continue;
+                    if (f.FieldType == typeof(string)) f.SetValue(c, "");
+                    else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                    else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                }
+        }
+
         static GameObject CopyTree(GameObject source, Dictionary<Object, Object> map)
         {
             var copy = new GameObject(source.name, source.transform is RectTransform ? new[] { typeof(RectTransform) } : Type.EmptyTypes);
-            copy.activeSelf = source.activeSelf;
+            copy.selfActive = source.selfActive;
             copy.tag = source.tag;
             map[source] = copy;
             map[source.transform] = copy.transform;
