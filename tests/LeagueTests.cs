@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class LeagueTests
+{
+    static int Number(Transform row, int column) => Convert.ToInt32(row.GetChild(column).GetComponent<TextMeshProUGUI>().text);
+
+    static LeagueScript League(int teamsOption, bool automatic, bool instant)
+    {
+        Play.Game();
+        Play.Do("Simulation.GameModeChange 1");
+        Play.Do("Simulation.NumberLeagueTeams " + teamsOption);
+        Play.Do("Simulation.DuplicatesChange true");
+        Play.Do("Simulation.AutomaticChange " + automatic);
+        Play.Do("Simulation.InstantResultChange " + instant);
+        Play.Do("Simulation.CreateTournament");
+        return Play.Get<LeagueScript>();
+    }
+
+    /// <summary>Checks the table rows: matches, 3 points a win and 1 a draw, sorted by points then GD.</summary>
+    static List<Transform> Table(LeagueScript league, int played)
+    {
+        var rows = Enumerable.Range(0, league.teamsInt).Select(i => league.transform.GetChild(1).GetChild(i)).ToList();
+        foreach (Transform row in rows)
+        {
+            Assert.Equal(played, Number(row, 1));
+            Assert.Equal(played, Number(row, 2) + Number(row, 3) + Number(row, 4));
+            Assert.Equal(3 * Number(row, 2) + Number(row, 3), Number(row, 8));
+            Assert.Equal(Number(row, 5) - Number(row, 6), Number(row, 7));
+        }
+        for (int i = 1; i < rows.Count; i++)
+        {
+            Assert.True(Number(rows[i - 1], 8) >= Number(rows[i], 8));
+            if (Number(rows[i - 1], 8) == Number(rows[i], 8)) Assert.True(Number(rows[i - 1], 7) >= Number(rows[i], 7));
+        }
+        return rows;
+    }
+
+    [Fact]
+    public void AnAutomaticInstantLeagueIsPlayedToTheChampion()
+    {
+        LeagueScript league = League(3, true, true);
+        Assert.Equal(8, league.Teams.Distinct().Count());
+        Play.Do("LeagueScript.SimStart");
+
+        Assert.True(league.complte);
+        List<Transform> rows = Table(league, 7 * 2);
+        Assert.Equal(league.TeamsInLeagueOrder[0].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text, Play.Text(rows[0].GetChild(0).gameObject));
+        Assert.Equal(league.TeamsInLeagueOrder[0].name + "(Clone)", league.g.transform.GetChild(0).name);
+        for (int i = 0; i < 8; i++)
+            Assert.Equal(league.Teams[i].GetComponent<NationScript>().ID, PlayerPrefs.GetInt("LeagueATeam" + i));
+    }
+
+    [Fact]
+    public void AManualLiveRoundIsPlayedMinuteByMinute()
+    {
+        LeagueScript league = League(1, false, false);
+        Button play = league.transform.parent.GetChild(1).GetComponent<Button>();
+        league.SimStart();
+        EngineLoop.RunFor(45 * 0.01f);
+        Assert.Matches("^[1-9][0-9]?'$", Play.Text(league.matchScren.transform.GetChild(0).GetChild(3).gameObject));
+        EngineLoop.RunUntilIdle(Host.Bound);
+
+        Table(league, 1);
+        Assert.Equal("90'", Play.Text(league.matchScren.transform.GetChild(1).GetChild(3).gameObject));
+        Assert.True(play.interactable);
+        Assert.False(league.complte);
+    }
+}
