@@ -209,7 +209,7 @@ public static class Scenes
         sim.MatchSpeed = 0.01f;
         sim.ScoreChance = 50; sim.redCardChance = 300; sim.yellowCardChance = 60; sim.injuryChance = 200; sim.ownGoalChance = 30;
         sim.GroupStages = 2; sim.ElimniationStage = 1; sim.LeagueTeams = 4; sim.NumberTeams = 32; sim.MatchesPerTeam = 1;
-        sim.EuropeSpots = 15; sim.AsiaSpots = 4; sim.AfricaSpots = 4; sim.NorthAmericaSpots = 3; sim.SouthAmericaSpots = 5; sim.OceaniaSpots = 1;
+        sim.EuropeSpots = 5; sim.AsiaSpots = 4; sim.AfricaSpots = 4; sim.NorthAmericaSpots = 3; sim.SouthAmericaSpots = 5; sim.OceaniaSpots = 1;
         sim.pen = new List<int> { 0, 0 };
         sim.startTime = 0.01f;
         sim.venueSamples = new[] { "Wembley, England", "Maracana, Brazil", "Azteca, Mexico", "Camp Nou, Spain" };
@@ -459,6 +459,8 @@ public static class Scenes
         division.ArrowDown = Widget("ArrowDown", canvas.transform).GetComponent<Button>();
         division.tourneyNameText = Widget("DivisionName", canvas.transform).GetComponent<TextMeshProUGUI>();
         division.simObject = simObject;
+        division.canvas = canvas;
+        division.InvokeTime = 0.01f;
         division.Quilification = qualification;
         foreach (GameObject box in boxes.Concat(new[] { matchBox }))
         {
