@@ -268,8 +268,7 @@ public static class Scenes
         // Results log: child 1/0/0 holds the result lines.
         sim.MatchResults = Widget("MatchResults", canvas.transform);
         Widget("Close", sim.MatchResults.transform);
-        Widget("View", Widget("Scroll", sim.MatchResults.transform).transform, 1);
-        sim.textObject = Widget("ResultLine", prefabs.transform);
+        sim.textObject = Widget("View", Widget("Scroll", sim.MatchResults.transform).transform, 1).transform.GetChild(0).gameObject;
 
         // Match facts, shared by every match box.
         GameObject facts = Widget("MatchFacts", canvas.transform);
