@@ -342,8 +342,6 @@ public static class Scenes
         sim.Final = Round("Final", 2);
         sim.KnockoutStageTeams = new GameObject[16]; sim.QuarterFinalTeams = new GameObject[8]; sim.SemiFinalTeams = new GameObject[4];
         sim.ThirdTeams = new GameObject[2]; sim.FinalTeams = new GameObject[2];
-        sim.ThirdTeam = Widget("ThirdTeam", canvas.transform);
-        sim.FinalTeam = Widget("FinalTeam", canvas.transform);
 
         // Group panels: buttons by index, then the groups.
         GameObject Groups(string name, int buttons, int groups, int teams, out GameObject[] made)
@@ -369,6 +367,7 @@ public static class Scenes
         sim.GS2 = Groups("GS2", 8, 2, 4, out GameObject[] gs2);
         sim.GS4 = Groups("GS4", 17, 4, 4, out GameObject[] gs4);
         Add<TMP_InputField>(sim.GS4.transform.GetChild(16)).onEndEdit.AddListener(sim.CurrentTeam);
+        Widget("Label", sim.GS4.transform.GetChild(3));
         sim.GS8 = Groups("GS8", 11, 8, 4, out GameObject[] gs8);
         sim.GS16 = Groups("GS16", 13, 16, 3, out GameObject[] gs16);
         (sim.GS2GroupStageA, sim.GS2GroupStageB) = (gs2[0], gs2[1]);

@@ -135,6 +135,11 @@ public partial class Simulation : MonoBehaviour
                     MatchStart(0,14,15);
                     GS8.transform.GetChild(1).GetComponent<Button>().interactable = true;
                     currentStage = 2;
+                    // Knockout-only play goes on in SimulateGS4, which starts at the quarter-finals.
+                    if (GameMode == 3)
+                    {
+                        currentStage = 1;
+                    }
                 }
                 else if(!InstantResult) {
                     // In the non-instant path, currentStage is left unchanged here; only the

@@ -225,7 +225,7 @@ public partial class Simulation : MonoBehaviour
             // Values of zero or below snap to the first slot.
             if (System.Convert.ToInt32(id) < 1)
             {
-                gameObject.transform.parent.GetChild(7).GetComponent<TMP_InputField>().text = 1.ToString();
+                GS4.transform.GetChild(16).GetComponent<TMP_InputField>().text = 1.ToString();
                 currentTeamInt = 0;
             }
             else if (System.Convert.ToInt32(id) > KnockoutStageTeams.Length)
@@ -242,7 +242,7 @@ public partial class Simulation : MonoBehaviour
         {
             if (System.Convert.ToInt32(id) < 1)
             {
-                gameObject.transform.parent.GetChild(7).GetComponent<TMP_InputField>().text = 1.ToString();
+                GS4.transform.GetChild(16).GetComponent<TMP_InputField>().text = 1.ToString();
                 currentTeamInt = 0;
             }
             else if (System.Convert.ToInt32(id) > QuarterFinalTeams.Length)
@@ -259,7 +259,7 @@ public partial class Simulation : MonoBehaviour
         {
             if (System.Convert.ToInt32(id) < 1)
             {
-                gameObject.transform.parent.GetChild(7).GetComponent<TMP_InputField>().text = 1.ToString();
+                GS4.transform.GetChild(16).GetComponent<TMP_InputField>().text = 1.ToString();
                 currentTeamInt = 0;
             }
             else if (System.Convert.ToInt32(id) > SemiFinalTeams.Length)
@@ -276,7 +276,7 @@ public partial class Simulation : MonoBehaviour
         {
             if (System.Convert.ToInt32(id) < 1)
             {
-                gameObject.transform.parent.GetChild(7).GetComponent<TMP_InputField>().text = 1.ToString();
+                GS4.transform.GetChild(16).GetComponent<TMP_InputField>().text = 1.ToString();
                 currentTeamInt = 0;
             }
             else if (System.Convert.ToInt32(id) > FinalTeams.Length + ThirdTeams.Length)
