@@ -42,8 +42,9 @@ public static class Host
         string[] target = words[0].Split('.');
         Type type = target.Length == 2 ? typeof(Simulation).Assembly.GetType(target[0]) : null;
         if (type == null) return "unknown command: " + words[0];
-        Component component = EngineLoop.Find(type);
-        if (component == null) return "no active " + target[0];
+        // A control may call a handler on an inactive object, as the engine's buttons do.
+        Component component = EngineLoop.Find(type) ?? EngineLoop.Find(type, true);
+        if (component == null) return "no " + target[0];
         MethodInfo method = type.GetMethods().FirstOrDefault(m => m.Name == target[1] && m.GetParameters().Length == (argument == null ? 0 : 1));
         if (method == null) return "no handler " + words[0];
         object[] args = argument == null ? null : new[] { Convert.ChangeType(argument, method.GetParameters()[0].ParameterType) };

@@ -287,6 +287,7 @@ public static class Scenes
 
         // The nation pool and custom match.
         GameObject custom = Widget("CustomMatch", canvas.transform);
+        custom.SetActive(false);
         var game = Add<GameScript>(custom);
         GameObject matchPre = Widget("matchPre", custom.transform);
         GameObject pitch = Widget("Pitch", matchPre.transform);
@@ -296,7 +297,7 @@ public static class Scenes
         Text(Widget("Score", matchBox.transform).transform, "0 - 0");
         UnityEngine.Object.Instantiate(template, ns.NationA.transform);
         UnityEngine.Object.Instantiate(template, ns.NationB.transform);
-        ns.matchPre = matchPre;
+        ns.matchPre = custom;
         game.simObject = simObject;
         game.AdTime = 300;
         game.NationA = ns.NationA; game.NationB = ns.NationB;
@@ -473,50 +474,59 @@ public static class Scenes
         }
         sim.Division.SetActive(false);
 
-        // Create and edit.
+        // Create and edit: the create panel is child 3, the edit controls child 4, then EditNation.
         GameObject createAndEdit = Widget("CreateAndEdit", canvas.transform, 3);
         var create = Add<CreateANationScirpt>(createAndEdit);
-        GameObject createPanel = Widget("CreatePanel", createAndEdit.transform, 0);
+        GameObject createPanel = Widget("CreatePanel", createAndEdit.transform);
         GameObject preview = Widget("Preview", createPanel.transform, 2);
-        Widget("Name", createPanel.transform);
-        Widget("NameInput", createPanel.transform);
-        Add<TMP_InputField>(Widget("LevelInput", createPanel.transform));
-        Widget("CreateButton", createPanel.transform);
-        Widget("DeleteButton", createPanel.transform);
-        Widget("EditPanel", createAndEdit.transform, 5);
+        Widget("LevelLabel", createPanel.transform);
+        Ui("NameInput", createPanel.transform, typeof(TMP_InputField)).GetComponent<TMP_InputField>().onEndEdit.AddListener(create.NationNameUpdate);
+        Ui("LevelInput", createPanel.transform, typeof(TMP_InputField)).GetComponent<TMP_InputField>().onEndEdit.AddListener(create.NationLevelUpdate);
+        Click(Widget("CreateButton", createPanel.transform), create.NationSetup);
+        Click(Widget("DeleteButton", createPanel.transform), create.DeleteAll);
+        create.continentList1 = Ui("ContinentList1", createPanel.transform, typeof(TMP_Dropdown)).GetComponent<TMP_Dropdown>();
+        create.continentList1.onValueChanged.AddListener(create.ChangeContinent);
+        GameObject editControls = Widget("EditControls", createAndEdit.transform, 5);
+        Click(editControls.transform.GetChild(4).gameObject, create.DeleteAll);
         GameObject edit = Widget("EditNation", createAndEdit.transform);
+        var editNation = Add<EditNation>(edit);
         Widget("EditTitle", edit.transform);
         UnityEngine.Object.Instantiate(template, edit.transform);
         GameObject editSearch = Ui("EditSearch", edit.transform, typeof(TMP_InputField));
+        editSearch.GetComponent<TMP_InputField>().onEndEdit.AddListener(editNation.SearchChange);
         for (int i = 0; i < 4; i++) Widget("EditSearch " + i, editSearch.transform);
-        Widget("EditButton", edit.transform, 1);
-        var editNation = Add<EditNation>(edit);
+        Click(Widget("SaveButton", edit.transform), editNation.Save);
+        create.continentList2 = Ui("ContinentList2", edit.transform, typeof(TMP_Dropdown)).GetComponent<TMP_Dropdown>();
+        create.continentList2.onValueChanged.AddListener(editNation.ChangeContinent);
+        GameObject editToggle = Widget("EditToggle", editControls.transform.GetChild(0), 1);
+        Click(editToggle, editNation.EditNationClick);
+        edit.SetActive(false);
         editNation.canvas = canvas;
-        editNation.Create = createAndEdit;
-        editNation.nation = edit.transform.GetChild(1).gameObject;
-        editNation.Button = edit.transform.GetChild(3).gameObject;
-        editNation.EditButton = edit.transform.GetChild(3).GetComponent<Button>();
+        editNation.Create = createPanel;
         editNation.Edit = edit;
-        editNation.CreatedText = Widget("EditCreatedText", canvas.transform).GetComponent<TextMeshProUGUI>();
+        editNation.Button = editToggle;
+        editNation.EditButton = edit.transform.GetChild(3).GetComponent<Button>();
+        editNation.CreatedText = Widget("EditedText", canvas.transform).GetComponent<TextMeshProUGUI>();
         editNation.worldScript = ranking.GetComponent<worldRankingScript>();
         create.FlagTemplates = new[] { Blank(), Blank(), Blank() };
         create.flagScreen = Widget("FlagScreen", canvas.transform);
+        create.flagScreen.SetActive(false);
         create.backup = blank;
         create.Nation = template;
-        create.NationBack = back;
+        create.NationBack = template;
         create.NatName = preview.transform.GetChild(0).GetComponent<TextMeshProUGUI>();
-        create.NationLevel = createPanel.transform.GetChild(3).GetComponent<TextMeshProUGUI>();
+        create.NationLevel = createPanel.transform.GetChild(1).GetComponent<TextMeshProUGUI>();
         create.CreatedText = Widget("CreatedText", canvas.transform).GetComponent<TextMeshProUGUI>();
         create.canvas = canvas;
         create.Nations = new List<GameObject>(builtIn);
-        create.backups = new List<GameObject>();
+        create.backups = new List<GameObject>(builtIn);
         create.EditNation = edit;
-        create.continentList1 = Ui("ContinentList1", createPanel.transform, typeof(TMP_Dropdown)).GetComponent<TMP_Dropdown>();
-        create.continentList2 = Ui("ContinentList2", edit.transform, typeof(TMP_Dropdown)).GetComponent<TMP_Dropdown>();
-        create.continentListNames = new List<string>();
         create.worldScript = ranking.GetComponent<worldRankingScript>();
         ns.CreateScript = createAndEdit;
         sim.CreateAndEdit = createAndEdit;
+        var animator = root.GetComponent<Animator>();
+        animator.Shows("CreateAndEdit", createAndEdit);
+        animator.Shows("MatchMode", custom);
 
         // Team pool.
         GameObject pool = Widget("ActiveTeams", canvas.transform);
@@ -530,8 +540,7 @@ public static class Scenes
         debug.tag = "Debug";
         GameObject testing = Widget("Testing", debug.transform);
         var test = Add<TestingScript>(testing);
-        GameObject teamView = Widget("TeamView", debug.transform);
-        UnityEngine.Object.Instantiate(template, teamView.transform);
+        GameObject teamView = Widget("TeamView", debug.transform, 1);
         test.canvas = canvas;
         test.text1 = testing.GetComponent<TextMeshProUGUI>();
         test.Nations = new List<GameObject>();

@@ -61,11 +61,11 @@ namespace UnityEngine
 
         public static T Find<T>() where T : Component => (T)Find(typeof(T));
 
-        /// <summary>The first component of this type on an active loaded object.</summary>
-        public static Component Find(Type type)
+        /// <summary>The first component of this type on a loaded object, active unless asked.</summary>
+        public static Component Find(Type type, bool includeInactive = false)
         {
             foreach (GameObject o in objects)
-                if (!o.destroyed && o.activeInHierarchy)
+                if (!o.destroyed && (includeInactive || o.activeInHierarchy))
                     foreach (Component c in o.components)
                         if (type.IsInstanceOfType(c)) return c;
             return null;

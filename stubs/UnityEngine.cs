@@ -233,8 +233,15 @@ namespace UnityEngine
     {
         [NonSerialized] readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         [NonSerialized] internal readonly List<string> triggers = new List<string>();
+        [NonSerialized] readonly Dictionary<string, GameObject> shown = new Dictionary<string, GameObject>();
         public bool GetBool(string name) => bools.TryGetValue(name, out bool v) && v;
-        public void SetBool(string name, bool value) => bools[name] = value;
+        public void SetBool(string name, bool value)
+        {
+            bools[name] = value;
+            if (shown.TryGetValue(name, out GameObject target)) target.SetActive(value);
+        }
+        /// <summary>For the host: the object this bool's animation shows while it is true.</summary>
+        public void Shows(string name, GameObject target) => shown[name] = target;
         public void SetTrigger(string name) => triggers.Add(name);
     }
 
