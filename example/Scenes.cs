@@ -269,6 +269,7 @@ public static class Scenes
         sim.MatchResults = Widget("MatchResults", canvas.transform);
         Widget("Close", sim.MatchResults.transform);
         sim.textObject = Widget("View", Widget("Scroll", sim.MatchResults.transform).transform, 1).transform.GetChild(0).gameObject;
+        sim.MatchResults.SetActive(false);
 
         // Match facts, shared by every match box.
         GameObject facts = Widget("MatchFacts", canvas.transform);

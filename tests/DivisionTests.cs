@@ -37,6 +37,13 @@ public class DivisionTests
         Assert.Equal(Names(a.Skip(3).Concat(c.Take(3))), Names(L(division.LeagueB).Teams));
         Assert.Equal(Names(b.Skip(3).Concat(c.Skip(3))), Names(L(division.LeagueC).Teams));
         Assert.False(L(division.LeagueA).complte);
+
+        Play.Do("DivisionsScript.Arrow 0");
+        Assert.Equal(1, division.CurrentLeague);
+        Assert.False(division.LeagueA.GetComponent<UnityEngine.UI.Image>().enabled);
+        Assert.True(division.LeagueB.transform.GetChild(1).gameObject.activeSelf);
+        Play.Do("DivisionsScript.Arrow 1");
+        Assert.Equal(0, division.CurrentLeague);
     }
 
     [Fact]

@@ -46,6 +46,11 @@ public class LeagueTests
     {
         LeagueScript league = League(3, true, true);
         Assert.Equal(8, league.Teams.Distinct().Count());
+        Play.Do("LeagueScript.CurrentTeam 99");
+        Assert.Equal("8", league.transform.parent.GetChild(7).GetComponent<TMP_InputField>().text);
+        Play.Do("LeagueScript.SearchChange tah");
+        Assert.Equal("Tahiti", league.Teams[7].name);
+        Assert.Equal("Tahiti", Play.Text(league.TeamObjects[7].transform.GetChild(0).gameObject));
         Play.Do("LeagueScript.SimStart");
 
         Assert.True(league.complte);
@@ -61,6 +66,8 @@ public class LeagueTests
     {
         LeagueScript league = League(1, false, false);
         Button play = league.transform.parent.GetChild(1).GetComponent<Button>();
+        Play.Do("LeagueScript.MatchReal");
+        Assert.True(league.matchScren.activeSelf && league.RealSimulation);
         league.SimStart();
         EngineLoop.RunFor(45 * 0.01f);
         Assert.Matches("^[1-9][0-9]?'$", Play.Text(league.matchScren.transform.GetChild(0).GetChild(3).gameObject));
@@ -70,5 +77,7 @@ public class LeagueTests
         Assert.Equal("90'", Play.Text(league.matchScren.transform.GetChild(1).GetChild(3).gameObject));
         Assert.True(play.interactable);
         Assert.False(league.complte);
+        Play.Do("LeagueScript.MatchReal");
+        Assert.False(league.matchScren.activeSelf || league.RealSimulation);
     }
 }

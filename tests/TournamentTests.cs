@@ -76,6 +76,33 @@ public class TournamentTests
     }
 
     [Fact]
+    public void ViewsResultsLogAndResetOfAGroupStage()
+    {
+        Simulation sim = Settings(0, true, true);
+        Play.Do("Simulation.NumberGroupStages 1");
+        Play.Do("Simulation.CreateTournament");
+        Play.Do("Simulation.SimulateGS4");
+        Assert.Equal(24, sim.textObject.GetComponent<TextMeshProUGUI>().text.Split('\n').Length);
+        Play.Do("Simulation.MatchResultsOnOff");
+        Assert.True(sim.MatchResults.activeSelf);
+        Play.Do("Simulation.MatchResultsOnOff");
+        Assert.False(sim.MatchResults.activeSelf);
+
+        Play.Do("Simulation.QuarterFinalGS4");
+        Assert.True(sim.QuarterFinal.activeSelf);
+        Assert.False(sim.GS4GroupStageA.activeSelf);
+        Play.Do("Simulation.GroupstagesGS4");
+        Assert.False(sim.QuarterFinal.activeSelf);
+        Assert.True(sim.GS4GroupStageA.activeSelf);
+
+        Play.Do("Simulation.ResetGS4");
+        Assert.Equal(0, sim.currentStage);
+        GameObject row = sim.GS4GroupStageA.GetComponent<GroupStageScript>().TeamObjects[0];
+        Assert.Equal("0", Play.Text(row.transform.GetChild(1).gameObject));
+        Assert.Equal("", sim.textObject.GetComponent<TextMeshProUGUI>().text);
+    }
+
+    [Fact]
     public void AManualKnockoutPressPlaysOneMatch()
     {
         Simulation sim = Settings(0, false, true);
