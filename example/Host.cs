@@ -12,13 +12,15 @@ public static class Host
 {
     /// <summary>Game seconds a command may run before the host stops waiting for it.</summary>
     public const float Bound = 900;
+    /// <summary>A call due later than this is a player's time limit (a confirm window), not play.</summary>
+    public const float Quiet = 5;
 
     public static void Start(string prefsFolder)
     {
         EngineLoop.Reset(prefsFolder);
         EngineLoop.SceneBuilder = Scenes.Build;
         EngineLoop.LoadScene(0);
-        EngineLoop.RunUntilIdle(Bound);
+        EngineLoop.RunUntilIdle(Bound, Quiet);
     }
 
     /// <summary>Runs one command line and returns what it prints.</summary>
@@ -51,7 +53,7 @@ public static class Host
         int errors = EngineLoop.Errors.Count;
         try { method.Invoke(component, args); }
         catch (TargetInvocationException e) { EngineLoop.Errors.Add(e.InnerException); return e.InnerException.GetType().Name + ": " + e.InnerException.Message; }
-        EngineLoop.RunUntilIdle(Bound);
+        EngineLoop.RunUntilIdle(Bound, Quiet);
         return EngineLoop.Errors.Count > errors ? "errors: " + (EngineLoop.Errors.Count - errors) : "";
     }
 

@@ -62,7 +62,7 @@ public class loading : MonoBehaviour
         if(a == 0 && b > 0)
         {
             // The denominator is nations * 2 + texts + "CreatedInt" pref + 1. For example, nations
-            // 10, texts 4 and Created 2 give 27; with c 3, b 5 and d 1 the bar shows 19 / 27 ≈
+            // 10, texts 4 and CreatedInt 2 give 27; with c 3, b 5 and d 1 the bar shows 19 / 27 ≈
             // 0.70. This branch adds nations itself to the numerator, so the bar is treated as
             // past the first pass over the nations.
             Slider = ((c + b + nations + d) / (nations * 2 + texts + PlayerPrefs.GetInt("CreatedInt", 0) + 1));   // Calculate the current progress.  

@@ -110,11 +110,14 @@ namespace UnityEngine
             while (Time < end && !QuitRequested) Frame();
         }
 
-        /// <summary>Runs frames until nothing is pending but repeating invokes, or the bound passes.</summary>
-        public static bool RunUntilIdle(float maxSeconds)
+        /// <summary>
+        /// Runs frames until nothing is pending but repeating invokes, or the bound passes. With a
+        /// quiet time, a call or wait due later than that from now does not count as pending.
+        /// </summary>
+        public static bool RunUntilIdle(float maxSeconds, float quiet = float.PositiveInfinity)
         {
             float end = Time + maxSeconds;
-            while (!QuitRequested && Pending())
+            while (!QuitRequested && Pending(quiet))
             {
                 if (Time >= end) return false;
                 // Nothing happens between now and the next due call except Updates: jump there.
@@ -128,8 +131,10 @@ namespace UnityEngine
             return true;
         }
 
-        static bool Pending() => pendingScene >= 0 || toDestroy.Count > 0 || coroutines.Count > 0
-            || invokes.Exists(c => c.repeat < 0) || behaviours.Exists(b => b.awoken && !b.started && Live(b) && b.enabled);
+        static bool Pending(float quiet) => pendingScene >= 0 || toDestroy.Count > 0
+            || coroutines.Exists(r => r.everyFrame || r.wakeAt <= Time + quiet)
+            || invokes.Exists(c => c.repeat < 0 && c.due <= Time + quiet)
+            || behaviours.Exists(b => b.awoken && !b.started && Live(b) && b.enabled);
 
         static float NextDue()
         {

@@ -126,11 +126,10 @@ public class NationTests
         });
         OpenCreateAndEdit();
         Assert.Contains("Atlantis", Options);
-        Create.DeleteAll();
+        Play.Do("CreateANationScirpt.DeleteAll");
         Assert.Equal("Are you sure?", Create.CreatedText.text);
         Assert.Equal(1, PlayerPrefs.GetInt("CreatedInt"));
-        Create.DeleteAll();
-        EngineLoop.RunUntilIdle(Host.Bound);
+        Play.Do("CreateANationScirpt.DeleteAll");
 
         Assert.Equal(0, PlayerPrefs.GetInt("CreatedInt"));
         Assert.Equal("", PlayerPrefs.GetString("1Name"));
