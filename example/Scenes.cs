@@ -313,8 +313,7 @@ public static class Scenes
             ns.Dropdownlists[i].GetComponent<TMP_Dropdown>().onValueChanged.AddListener(v => { if (side == 0) ns.NationChangeA(v); else ns.NationChangeB(v); });
         }
 
-        Action<MatchData> wireMatch = null;
-        wireMatch = m =>
+        Action<MatchData> wireMatch = m =>
         {
             m.simRef = simObject; m.matchPreRef = matchPre; m.MatchFactsScreen = facts;
             m.eventTextA = events[0]; m.eventTextB = events[1];
