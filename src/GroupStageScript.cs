@@ -286,18 +286,15 @@ public class GroupStageScript : MonoBehaviour
                 {
                     if (w > 0)
                     {
-                        // This handles a tie with the previous rank. The team is compared on goal
-                        // difference with y, the team placed last, and goes above it when its
-                        // difference is larger.
+                        // This handles a tie with the previous rank. The team takes rank w, then
+                        // goes above every team already placed with the same points and a smaller
+                        // goal difference; on equal difference the earlier team stays above.
                         if (PointsBack[i] == Points[w - 1])
                         {
-                            if (GD[i] > GD[y])
-                                TeamObjects[i].transform.SetSiblingIndex(w - 1);
-                            else
-                            {
-                                TeamObjects[i].transform.SetSiblingIndex(w);
-                                y = i;
-                            }
+                            TeamObjects[i].transform.SetSiblingIndex(w);
+                            y = i;
+                            for (int p = w; p > 0 && System.Convert.ToInt32(TeamObjects[i].transform.parent.GetChild(p - 1).GetChild(8).GetComponent<TextMeshProUGUI>().text) == PointsBack[i] && System.Convert.ToInt32(TeamObjects[i].transform.parent.GetChild(p - 1).GetChild(7).GetComponent<TextMeshProUGUI>().text) < GD[i]; p--)
+                                TeamObjects[i].transform.SetSiblingIndex(p - 1);
                         }
                         else
                         {

@@ -18,32 +18,22 @@ public partial class LeagueScript : MonoBehaviour
             for (int i = 0; i < teamsInt; i++)
             {
                 // When several teams share a points total, they are matched in the same pass. y
-                // tracks the team most recently placed, and it is the team a tie is compared
-                // against.
+                // tracks the team most recently placed.
                 if (PointsBack[i] == Points[w])
                 {
                     if(w > 0)
                     {
                         // The team shares its points with position w - 1 as well, so goal
-                        // difference decides the order. GD[i] is compared with GD[y], the team
-                        // placed just before.
+                        // difference decides the order.
                         if (PointsBack[i] == Points[w - 1])
                         {
-                            // A strictly higher goal difference moves this team ahead, to w - 1,
-                            // and y is left unchanged. On equal goal difference the team goes to
-                            // w, so the team placed earlier keeps the higher spot. Example: y has
-                            // GD 3 and team i has GD 5, so i goes to w - 1.
-                            if (GD[i] > GD[y])
-                            {
-                                TeamObjects[i].transform.SetSiblingIndex(w - 1);
-                            }
-                            else
-                            {
-                                // The team ends up behind y, so it becomes the new reference for
-                                // the next tie.
-                                TeamObjects[i].transform.SetSiblingIndex(w);
-                                y = i;
-                            }
+                            // The team takes position w, then goes above every team already placed
+                            // with the same points and a smaller goal difference. On equal goal
+                            // difference the team placed earlier keeps the higher spot.
+                            TeamObjects[i].transform.SetSiblingIndex(w);
+                            y = i;
+                            for (int p = w; p > 0 && System.Convert.ToInt32(TeamObjects[i].transform.parent.GetChild(p - 1).GetChild(8).GetComponent<TextMeshProUGUI>().text) == PointsBack[i] && System.Convert.ToInt32(TeamObjects[i].transform.parent.GetChild(p - 1).GetChild(7).GetComponent<TextMeshProUGUI>().text) < GD[i]; p--)
+                                TeamObjects[i].transform.SetSiblingIndex(p - 1);
                         }
                         else
                         {

@@ -80,4 +80,32 @@ public class LeagueTests
         Play.Do("LeagueScript.MatchReal");
         Assert.False(league.matchScren.activeSelf || league.RealSimulation);
     }
+
+    /// <summary>Slots 0-2 level on 3 points with goal differences 0, -1, +1; the rule of one comparison with the team placed last gave 0, +1, -1.</summary>
+    public static string[] LevelAndSort(List<GameObject> rows, Action sortSetup)
+    {
+        for (int i = 0; i < rows.Count; i++)
+        {
+            rows[i].transform.GetChild(8).GetComponent<TextMeshProUGUI>().text = i < 3 ? "3" : "0";
+            rows[i].transform.GetChild(7).GetComponent<TextMeshProUGUI>().text = i < 3 ? new[] { "0", "-1", "1" }[i] : "0";
+        }
+        sortSetup();
+        Transform table = rows[0].transform.parent;
+        return Enumerable.Range(0, 3).Select(i => Play.Text(table.GetChild(i).GetChild(7).gameObject)).ToArray();
+    }
+
+    [Fact]
+    public void TeamsLevelOnPointsAreOrderedByGoalDifference()
+    {
+        LeagueScript league = League(1, false, true);
+        Assert.Equal(new[] { "1", "0", "-1" }, LevelAndSort(league.TeamObjects, () => Play.Do("LeagueScript.SortSetup")));
+
+        Simulation sim = TournamentTests.Settings(0, true, true);
+        Play.Do("Simulation.NumberGroupStages 1");
+        Play.Do("Simulation.CreateTournament");
+        GroupStageScript group = sim.GS4.GetComponentsInGroups()[0];
+        Assert.Equal(new[] { "1", "0", "-1" }, LevelAndSort(group.TeamObjects, group.SortSetup));
+        Assert.Same(group.Teams[2], group.FirstPlace);
+        Assert.Same(group.Teams[0], group.SecondPlace);
+    }
 }

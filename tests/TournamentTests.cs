@@ -7,7 +7,7 @@ using Xunit;
 
 public class TournamentTests
 {
-    static Simulation Settings(int mode, bool automatic, bool instant)
+    public static Simulation Settings(int mode, bool automatic, bool instant)
     {
         Play.Game();
         Play.Do("Simulation.GameModeChange " + mode);
