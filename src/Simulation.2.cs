@@ -941,6 +941,7 @@ public partial class Simulation : MonoBehaviour
                 GS4.transform.GetChild(16).gameObject.SetActive(true);
                 BlackDiceElimination();
                 currentStage = 2;
+                stage = 4;
                 SemiFinal.SetActive(true);
 
                 if (PlayerPrefs.GetString("Language", "en") == "en")
@@ -981,6 +982,7 @@ public partial class Simulation : MonoBehaviour
                 GS4.transform.GetChild(16).gameObject.SetActive(true);
                 BlackDiceElimination();
                 currentStage = 3;
+                stage = 6;
                 Final.SetActive(true);
 
                 if (PlayerPrefs.GetString("Language", "en") == "en")

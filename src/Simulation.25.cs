@@ -1026,13 +1026,14 @@ public partial class Simulation : MonoBehaviour
                 {
                     GS8.transform.GetChild(1).GetComponent<Button>().interactable = true;
                     GS8.transform.GetChild(2).GetComponent<Button>().interactable = true;
-                    // With GameMode 3 and eight groups, the GS4 buttons are enabled as well and
-                    // currentStage is set to 1. This happens only in the coroutine path.
+                    // With GameMode 3 and eight groups, the GS4 buttons are enabled as well. After a
+                    // round-of-16 match currentStage is set to 1, the quarter-finals of SimulateGS4.
+                    // This happens only in the coroutine path.
                     if (GameMode == 3)
                     {
                         GS4.transform.GetChild(1).GetComponent<Button>().interactable = true;
                         GS4.transform.GetChild(2).GetComponent<Button>().interactable = true;
-                        currentStage = 1;
+                        if (tournamentStage == 0) currentStage = 1;
                     }
                 }
                 if (GroupStages == 16)

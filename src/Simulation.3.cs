@@ -405,7 +405,8 @@ public partial class Simulation : MonoBehaviour
             GS4.transform.GetChild(8).GetComponent<Button>().interactable = true;
 
             // ElimniationStage 1 and 2 both map to currentStage 1; 3 maps to 2 and 4 maps to 3.
-            // Any other value leaves currentStage unchanged.
+            // Any other value leaves currentStage unchanged. stage starts where that round's
+            // matches begin: 4 for the semi-finals, 6 for the final.
             if (ElimniationStage == 1)
             {
                 currentStage = 1;
@@ -427,7 +428,7 @@ public partial class Simulation : MonoBehaviour
             }
 
             firstSim = false;
-            stage = 0;
+            stage = currentStage == 2 ? 4 : currentStage == 3 ? 6 : 0;
             ResetMatchResluts();
         }
 

@@ -170,6 +170,27 @@ public class TournamentTests
         for (int box = 0; box < 2; box++) Assert.Matches(@"^\d+ - \d+$", Score(sim.SemiFinal, box));
     }
 
+    [Theory]
+    [InlineData(2, 1, true)]
+    [InlineData(1, 2, false)]
+    public void KnockoutOnlyOneMatchAPressIsPlayedToTheChampion(int phase, int groupsOption, bool instant)
+    {
+        Simulation sim = Settings(3, false, instant);
+        Play.Do("Simulation.NumberGroupStages " + groupsOption);
+        Play.Do("Simulation.EliminationPhase " + phase);
+        Play.Do("Simulation.CreateTournament");
+        PlayToTheFinal(sim, "SimulateGS4");
+        if (phase == 1) for (int box = 0; box < 4; box++) Assert.Matches(@"^\d+ - \d+$", Score(sim.QuarterFinal, box));
+        for (int box = 0; box < 2; box++) Assert.Matches(@"^\d+ - \d+$", Score(sim.SemiFinal, box));
+        Assert.Equal(4, sim.currentStage);
+
+        GameObject first = phase == 2 ? sim.SemiFinal : sim.QuarterFinal;
+        Play.Do("Simulation.ResetGS4");
+        Assert.DoesNotMatch(@"\d", Score(first, 0));
+        Play.Do("Simulation.SimulateGS4");
+        Assert.Matches(@"^\d+ - \d+$", Score(first, 0));
+    }
+
     [Fact]
     public void RestartAndStartMenuLoadTheirScenes()
     {
