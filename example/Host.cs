@@ -40,6 +40,10 @@ public static class Host
                 return "";
             case "show":
                 return Show(argument);
+            case "pick":
+                if (!File.Exists(argument)) return "no file " + argument;
+                LukeWaffel.AndroidGallery.AndroidGallery.PickedImagePath = Path.GetFullPath(argument);
+                return "";
         }
         string[] target = words[0].Split('.');
         Type type = target.Length == 2 ? typeof(Simulation).Assembly.GetType(target[0]) : null;
@@ -57,13 +61,13 @@ public static class Host
         return EngineLoop.Errors.Count > errors ? "errors: " + (EngineLoop.Errors.Count - errors) : "";
     }
 
-    /// <summary>The texts under the first loaded object of that name.</summary>
+    /// <summary>The texts under the first loaded object of that name, and whether it is hidden.</summary>
     public static string Show(string name)
     {
         GameObject found = EngineLoop.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy)
             ?? EngineLoop.Objects.FirstOrDefault(o => o.name == name);
         if (found == null) return "no object " + name;
-        var text = new StringBuilder();
+        var text = new StringBuilder(found.activeInHierarchy ? "" : "(hidden)" + Environment.NewLine);
         Texts(found.transform, text);
         return text.ToString().TrimEnd();
     }

@@ -262,8 +262,6 @@ public static class Scenes
         GameObject search = Widget("SearchMode", canvas.transform);
         sim.searchModeText = search.GetComponent<TextMeshProUGUI>();
         Caption(search, "Search", "Rechercher", "Procurar", "Buscar", "Suchen", "Cerca");
-        sim.SearchOnObjects = new GameObject[0];
-        sim.SearchOffObjects = new GameObject[0];
 
         // Results log: child 1/0/0 holds the result lines.
         sim.MatchResults = Widget("MatchResults", canvas.transform);
@@ -282,7 +280,8 @@ public static class Scenes
             for (int list = 0; list < 2; list++)
             {
                 GameObject holder = Widget("List " + list, Widget("Scroll " + list, events[side].transform).transform);
-                for (int i = 0; i < 20; i++) Widget("Event " + i, holder.transform, 1).SetActive(false);
+                // One row a minute at most, extra time included.
+                for (int i = 0; i < 120; i++) Widget("Event " + i, holder.transform, 1).SetActive(false);
             }
         }
 
@@ -305,13 +304,23 @@ public static class Scenes
         game.GameTimeText = Widget("GameTime", custom.transform).GetComponent<TextMeshProUGUI>();
         game.ScoreText = matchBox.transform.GetChild(2).GetComponent<TextMeshProUGUI>();
         game.match = Add<MatchData>(matchBox);
-        ns.Dropdownlists = new GameObject[2];
-        for (int i = 0; i < 2; i++)
+        // Slot editors: nation dropdowns that drop() fills, and the search fields that search mode
+        // shows in their place (index 8, the knockout-only slot, is shown only in GameMode 3).
+        var dropdowns = new List<GameObject>();
+        var searchOn = new List<GameObject>();
+        var searchOff = new List<GameObject>();
+        void SlotEditor(GameObject dropdown, UnityEngine.Events.UnityAction<int> pick, GameObject search, UnityEngine.Events.UnityAction<string> find, bool filledByDrop = true)
         {
-            ns.Dropdownlists[i] = Ui("NationDropdown " + i, custom.transform, typeof(TMP_Dropdown), typeof(NationDropdownScript));
-            int side = i;
-            ns.Dropdownlists[i].GetComponent<TMP_Dropdown>().onValueChanged.AddListener(v => { if (side == 0) ns.NationChangeA(v); else ns.NationChangeB(v); });
+            Add<TMP_Dropdown>(dropdown).onValueChanged.AddListener(pick);
+            Add<NationDropdownScript>(dropdown);
+            Add<TMP_InputField>(search).onEndEdit.AddListener(find);
+            search.SetActive(false);
+            if (filledByDrop) dropdowns.Add(dropdown);
+            searchOn.Add(search);
+            searchOff.Add(dropdown);
         }
+        SlotEditor(Widget("NationDropdown 0", custom.transform), ns.NationChangeA, Widget("NationSearch 0", custom.transform), ns.SearchChangeA);
+        SlotEditor(Widget("NationDropdown 1", custom.transform), ns.NationChangeB, Widget("NationSearch 1", custom.transform), ns.SearchChangeB);
 
         Action<MatchData> wireMatch = m =>
         {
@@ -381,10 +390,15 @@ public static class Scenes
         (sim.GS16GroupStageM, sim.GS16GroupStageN, sim.GS16GroupStageO, sim.GS16GroupStageP) = (gs16[12], gs16[13], gs16[14], gs16[15]);
         sim.GS16OtherButton = Widget("GS16OtherButton", canvas.transform, 2);
 
-        // Group editing.
+        // Group editing: panel children 0-3 nation dropdowns A-D, 4-7 search fields A-D, 8-15 dice.
         GameObject groupEdit = Widget("GroupEdit", canvas.transform);
-        Widget("GroupEditPanel", groupEdit.transform, 16);
+        Transform editPanel = Widget("GroupEditPanel", groupEdit.transform, 16).transform;
+        for (int i = 1; i <= 5; i++) Widget("GroupEdit " + i, groupEdit.transform);
         canvas.GetComponent<NavigationScript>().groupEditObject = groupEdit;
+        SlotEditor(editPanel.GetChild(0).gameObject, sim.GroupEditNationA, editPanel.GetChild(4).gameObject, sim.SearchGroupEditA);
+        SlotEditor(editPanel.GetChild(1).gameObject, sim.GroupEditNationB, editPanel.GetChild(5).gameObject, sim.SearchGroupEditB);
+        SlotEditor(editPanel.GetChild(2).gameObject, sim.GroupEditNationC, editPanel.GetChild(6).gameObject, sim.SearchGroupEditC);
+        SlotEditor(editPanel.GetChild(3).gameObject, sim.GroupEditNationD, editPanel.GetChild(7).gameObject, sim.SearchGroupEditD);
 
         // League: LeagueO (LeagueScript) is child 0 of League; the other children are its controls.
         GameObject League(string name, Transform parent, int id, int division, out LeagueScript script)
@@ -419,9 +433,8 @@ public static class Scenes
         sim.LeagueO = League("LeagueO", sim.League.transform, 0, 0, out LeagueScript single);
         sim.LeagueO.transform.SetSiblingIndex(0);
         for (int i = 1; i <= 12; i++) Widget("League control " + i, sim.League.transform);
-        Add<TMP_Dropdown>(sim.League.transform.GetChild(6));
-        Add<NationDropdownScript>(sim.League.transform.GetChild(6)).NationDropdown = new List<string>();
-        sim.League.transform.GetChild(6).GetComponent<TMP_Dropdown>().onValueChanged.AddListener(single.ChangeNat);
+        // CreateTournament fills the league's own dropdown.
+        SlotEditor(sim.League.transform.GetChild(6).gameObject, single.ChangeNat, sim.League.transform.GetChild(8).gameObject, single.SearchChange, false);
         Add<TMP_InputField>(sim.League.transform.GetChild(7)).onEndEdit.AddListener(single.CurrentTeam);
         Add<TMP_InputField>(sim.League.transform.GetChild(12));
         Click(sim.League.transform.GetChild(1).gameObject, single.SimStart);
@@ -450,9 +463,7 @@ public static class Scenes
         division.LeagueC = League("LeagueC", sim.Division.transform, 2, 1, out _);
         for (int i = 3; i <= 14; i++) Widget("Division control " + i, sim.Division.transform, i == 3 ? 1 : 0);
         Caption(sim.Division.transform.GetChild(3).GetChild(0).gameObject, "Play", "Jouer", "Jogar", "Jugar", "Spielen", "Gioca");
-        Add<TMP_Dropdown>(sim.Division.transform.GetChild(8));
-        Add<NationDropdownScript>(sim.Division.transform.GetChild(8)).NationDropdown = new List<string>();
-        Add<TMP_InputField>(sim.Division.transform.GetChild(12));
+        Add<TMP_InputField>(sim.Division.transform.GetChild(12)).onEndEdit.AddListener(division.CurrentTeam);
         Click(sim.Division.transform.GetChild(3).gameObject, division.Simulate);
         division.ArrowUp = Widget("ArrowUp", canvas.transform).GetComponent<Button>();
         division.ArrowDown = Widget("ArrowDown", canvas.transform).GetComponent<Button>();
@@ -470,8 +481,17 @@ public static class Scenes
         foreach (LeagueScript l in new[] { single, division.LeagueA.GetComponent<LeagueScript>(), division.LeagueB.GetComponent<LeagueScript>(), division.LeagueC.GetComponent<LeagueScript>() })
         {
             l.qulificationScreen = qualification;
-            foreach (Transform box in l.matchScren.transform) box.GetComponent<MatchData>().MatchScreen = l.matchScren;
+            foreach (Transform box in l.matchScren.transform)
+            {
+                var m = box.GetComponent<MatchData>();
+                (m.MatchScreen, m.DivisionA, m.DivisionB, m.DivisionC) = (l.matchScren, division.LeagueA, division.LeagueB, division.LeagueC);
+            }
         }
+        SlotEditor(sim.Division.transform.GetChild(8).gameObject, division.ChangeNat, sim.Division.transform.GetChild(13).gameObject, division.SearchChange);
+        Transform knockoutSlot = sim.GS4.transform.GetChild(14);
+        SlotEditor(Widget("KnockoutDropdown", knockoutSlot), sim.ChangeNat, Widget("KnockoutSearch", knockoutSlot), sim.SearchChange);
+        ns.Dropdownlists = dropdowns.ToArray();
+        (sim.SearchOnObjects, sim.SearchOffObjects) = (searchOn.ToArray(), searchOff.ToArray());
         sim.Division.SetActive(false);
 
         // Create and edit: the create panel is child 3, the edit controls child 4, then EditNation.

@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
+using TMPro;
 using UnityEngine;
 using Xunit;
 
 public class DivisionTests
 {
-    static DivisionsScript Divisions(int region, int teamsOption = 2)
+    static DivisionsScript Divisions(int region, int teamsOption = 2, bool live = false)
     {
         Play.Game();
         Play.Do("Simulation.GameModeChange 2");
@@ -14,10 +15,11 @@ public class DivisionTests
         Play.Get<Simulation>().EuropeSpots = 11;
         Play.Do("Simulation.DuplicatesChange true");
         Play.Do("Simulation.AutomaticChange true");
-        Play.Do("Simulation.InstantResultChange true");
+        Play.Do("Simulation.InstantResultChange " + !live);
         Play.Do("Simulation.CreateTournament");
         var division = Play.Get<DivisionsScript>();
         division.Continen(region);
+        if (live) Play.Do("DivisionsScript.MatchRealDivision");
         Play.Do("DivisionsScript.Simulate");
         Assert.True(L(division.LeagueA).complte && L(division.LeagueB).complte && L(division.LeagueC).complte);
         return division;
@@ -27,9 +29,10 @@ public class DivisionTests
     static IEnumerable<string> Names(IEnumerable<GameObject> nations) => nations.Select(n => n.name).OrderBy(n => n);
 
     [Fact]
-    public void ASeasonPromotesAndRelegatesThreeTeamsBetweenDivisions()
+    public void ASeasonWatchedLivePromotesAndRelegatesThreeTeamsBetweenDivisions()
     {
-        DivisionsScript division = Divisions(0);
+        DivisionsScript division = Divisions(0, live: true);
+        Assert.Equal(Play.Get<NationSelecetion>().Nations.Select(n => n.name), division.transform.GetChild(8).GetComponent<TMP_Dropdown>().options.Select(o => o.text));
         List<GameObject> a = L(division.LeagueA).TeamsInLeagueOrder.ToList(), b = L(division.LeagueB).TeamsInLeagueOrder.ToList(), c = L(division.LeagueC).TeamsInLeagueOrder.ToList();
 
         Play.Do("DivisionsScript.Simulate");

@@ -144,22 +144,24 @@ public class NationTests
     public void ACustomMatchIsPlayedTo90MinutesAndShowsItsFacts()
     {
         Play.Game();
+        Play.Do("Simulation.ChangeScoreChance 15");
         Play.Do("NavigationScript.CustomMatch");
-        Play.Do("NationSelecetion.NationChangeA 0");
-        Play.Do("NationSelecetion.SearchChangeB ger");
+        Play.Do("NationSelecetion.NationChangeA " + Ns.Nations.FindIndex(n => n.name == "Brazil"));
+        Play.Do("NationSelecetion.SearchChangeB tah");
         var game = Play.Get<GameScript>();
         Play.Do("GameScript.StartGame");
         Play.Do("GameScript.MatchStart");
         Assert.Equal(90, game.GameTime);
         Assert.Equal("90'", game.GameTimeText.text);
         Assert.Equal(game.ScoreA + " - " + game.ScoreB, game.ScoreText.text);
+        Assert.True(game.ScoreA > 20, game.ScoreA + " - " + game.ScoreB);
 
         MatchData facts = game.match;
         Assert.True(facts.Finished);
         Assert.Equal(game.ScoreTimesA, facts.ScoreTimesA);
         Play.Do("MatchData.OpenStats");
         Assert.True(facts.MatchFactsScreen.activeSelf);
-        Assert.Equal("Germany", facts.TeamBText.text);
+        Assert.Equal("Tahiti", facts.TeamBText.text);
         Assert.Equal(game.ScoreA + " - " + game.ScoreB, facts.ScoreText.text);
         Assert.Equal(game.ScoreA, facts.eventTextA.transform.GetChild(0).GetChild(0).Cast<Transform>().Count(t => t.gameObject.activeSelf));
         Play.Do("MatchData.CloseStats");

@@ -132,21 +132,29 @@ public class TournamentTests
     }
 
     [Fact]
-    public void AGroupSlotIsEdited()
+    public void ASixteenGroupSlotIsEditedInSearchMode()
     {
         Simulation sim = Settings(0, true, true);
+        Play.Do("Simulation.NumberGroupStages 3");
         Play.Do("Simulation.CreateTournament");
-        Play.Do("NavigationScript.EditGroupStageGS2 2");
-        Assert.Equal("GS2GroupStageB", sim.GroupEditID);
-        Assert.False(sim.GS2GroupStageB.GetComponent<Button>().interactable);
+        Play.Do("NavigationScript.EditGroupStageGS16 3");
+        Assert.Equal("GS16GroupStageC", sim.GroupEditID);
+        Assert.False(sim.GS16GroupStageC.GetComponent<Button>().interactable);
+        Play.Do("Simulation.SearchChange");
+        Assert.True(sim.SearchOnObjects[2].activeSelf && !sim.SearchOffObjects[2].activeSelf);
+        Assert.False(sim.SearchOnObjects[8].activeSelf || sim.SearchOffObjects[8].activeSelf);
+        Play.Do("Simulation.SearchGroupEditA tah");
         var ns = Play.Get<NationSelecetion>();
         Play.Do("Simulation.GroupEditNationC 5");
-        var group = sim.GS2GroupStageB.GetComponent<GroupStageScript>();
+        var group = sim.GS16GroupStageC.GetComponent<GroupStageScript>();
+        Assert.Equal("Tahiti", group.Teams[0].name);
         Assert.Same(ns.Nations[5], group.Teams[2]);
         Assert.Equal(ns.Nations[5].name, Play.Text(group.TeamObjects[2].transform.GetChild(0).gameObject));
+        Play.Do("Simulation.SearchChange");
+        Assert.True(!sim.SearchOnObjects[2].activeSelf && sim.SearchOffObjects[2].activeSelf);
         Play.Do("NavigationScript.RevertGroupEdit");
         Assert.Equal("", sim.GroupEditID);
-        Assert.True(sim.GS2GroupStageB.GetComponent<Button>().interactable);
+        Assert.True(sim.GS16GroupStageC.GetComponent<Button>().interactable);
     }
 
     [Fact]
@@ -164,6 +172,10 @@ public class TournamentTests
         var ns = Play.Get<NationSelecetion>();
         Play.Do("Simulation.ChangeNat 3");
         Assert.Same(ns.Nations[3], sim.KnockoutStageTeams[15]);
+        Play.Do("Simulation.SearchChange");
+        Assert.True(sim.SearchOnObjects[8].activeSelf && !sim.SearchOffObjects[8].activeSelf);
+        Play.Do("Simulation.SearchChange");
+        Assert.True(!sim.SearchOnObjects[8].activeSelf && sim.SearchOffObjects[8].activeSelf);
 
         PlayToTheFinal(sim, "SimulateGS4");
         for (int box = 0; box < 4; box++) Assert.Matches(@"^\d+ - \d+$", Score(sim.QuarterFinal, box));
