@@ -1033,7 +1033,10 @@ public partial class Simulation : MonoBehaviour
                     {
                         GS4.transform.GetChild(1).GetComponent<Button>().interactable = true;
                         GS4.transform.GetChild(2).GetComponent<Button>().interactable = true;
-                        if (tournamentStage == 0) currentStage = 1;
+                        if (tournamentStage == 0)
+                        {
+                            currentStage = 1;
+                        }
                     }
                 }
                 if (GroupStages == 16)

@@ -407,6 +407,7 @@ public partial class Simulation : MonoBehaviour
             // ElimniationStage 1 and 2 both map to currentStage 1; 3 maps to 2 and 4 maps to 3.
             // Any other value leaves currentStage unchanged. stage starts where that round's
             // matches begin: 4 for the semi-finals, 6 for the final.
+            stage = 0;
             if (ElimniationStage == 1)
             {
                 currentStage = 1;
@@ -420,15 +421,16 @@ public partial class Simulation : MonoBehaviour
             if (ElimniationStage == 3)
             {
                 currentStage = 2;
+                stage = 4;
             }
 
             if (ElimniationStage == 4)
             {
                 currentStage = 3;
+                stage = 6;
             }
 
             firstSim = false;
-            stage = currentStage == 2 ? 4 : currentStage == 3 ? 6 : 0;
             ResetMatchResluts();
         }
 

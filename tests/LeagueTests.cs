@@ -82,7 +82,7 @@ public class LeagueTests
     }
 
     /// <summary>Slots 0-2 level on 3 points with goal differences 0, -1, +1; the rule of one comparison with the team placed last gave 0, +1, -1.</summary>
-    public static string[] LevelAndSort(List<GameObject> rows, Action sortSetup)
+    static string[] LevelAndSort(List<GameObject> rows, Action sortSetup)
     {
         for (int i = 0; i < rows.Count; i++)
         {
