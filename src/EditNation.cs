@@ -100,6 +100,15 @@ public class EditNation : MonoBehaviour
         continentListUpdate();
         nation = canvas.GetComponent<NationSelecetion>().Nations[0];
         id = nation.GetComponent<NationScript>().ID;
+        preCreated = id > 300;
+        for (int i = 0; i < canvas.GetComponent<NationSelecetion>().instateatedTeams.Count; i++)
+        {
+            if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
+            {
+                preCreated = true;
+                q = i;
+            }
+        }
         transform.GetChild(3).GetComponent<Button>().interactable = true;
 
 
@@ -537,6 +546,8 @@ public class EditNation : MonoBehaviour
             canvas.GetComponent<NationSelecetion>().instateatedTeams.Add(x);
 
             canvas.GetComponent<NationSelecetion>().Nations[s] = x;
+            preCreated = true;
+            q = canvas.GetComponent<NationSelecetion>().instateatedTeams.Count - 1;
         }
 
         // Lists and rankings are refreshed only after every path has written its changes.
