@@ -135,6 +135,7 @@ public partial class LeagueScript : MonoBehaviour {
             gameObject.transform.parent.GetChild(4).gameObject.SetActive(true);
             gameObject.transform.parent.GetChild(6).gameObject.SetActive(true);
             gameObject.transform.parent.GetChild(7).gameObject.SetActive(true);
+            gameObject.transform.parent.GetChild(10).gameObject.SetActive(true);
 
             RealSimulation = false;
             if(complte && GameModeDivision == 0) {
