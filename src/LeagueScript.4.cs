@@ -431,6 +431,9 @@ public partial class LeagueScript : MonoBehaviour
 
         if(f == 2)
         {
+            // The pick that fills the last slot has already scheduled another draw, which is no
+            // longer needed once every slot is filled.
+            CancelInvoke("BD1");
             for(int i = 0; i < teamsInt; i++)
             {
                 // Start is called directly so the nation's own setup runs before its name and flag

@@ -244,6 +244,8 @@ namespace UnityEngine
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
             => invokes.Add(new Call { owner = owner, method = method, due = Time + Math.Max(time, 0), repeat = repeat, order = sequence++ });
 
+        internal static void CancelInvoke(MonoBehaviour owner, string method) => invokes.RemoveAll(c => c.owner == owner && c.method == method);
+
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var r = new Routine { owner = owner, root = routine, frame = frameCount };

@@ -103,6 +103,7 @@ namespace UnityEngine
     {
         public void Invoke(string methodName, float time) => EngineLoop.AddInvoke(this, methodName, time, -1);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => EngineLoop.AddInvoke(this, methodName, time, repeatRate);
+        public void CancelInvoke(string methodName) => EngineLoop.CancelInvoke(this, methodName);
         public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine);
         public void StopCoroutine(IEnumerator routine) => EngineLoop.coroutines.RemoveAll(c => c.owner == this && c.root == routine);
         // Only routines started by name stop by name; the game starts none that way.
