@@ -233,12 +233,12 @@ public partial class LeagueScript : MonoBehaviour
                     }
                 }
             }
-            if (simObject.GetComponent<Simulation>().InstantResult)
+            if (isSimulating && simObject.GetComponent<Simulation>().InstantResult)
             {
-                // The instant path plays all 90 minutes in one frame without yielding, using the
-                // same odds and rules as the live path. The screen is updated only once, after the
-                // loop.
-                for (int i = 0; i < 90; i++)
+                // The instant path plays the remaining minutes up to 90 in one frame without
+                // yielding, using the same odds and rules as the live path. The screen is updated
+                // only once, after the loop.
+                for (int i = GameTime; i < 90; i++)
                 {
                     int eventHappenA = UnityEngine.Random.Range(0, MaxA);
                     int eventHappenB = UnityEngine.Random.Range(0, MaxB);
@@ -315,7 +315,7 @@ public partial class LeagueScript : MonoBehaviour
                 // This shows the final score and the 90th minute in one update.
                 matchScren.transform.GetChild(counterT).GetChild(2).GetComponent<TextMeshProUGUI>().text = ScoreA + " - " + ScoreB;
                 matchScren.transform.GetChild(counterT).GetChild(3).GetComponent<TextMeshProUGUI>().text = GameTime + "'";
-                // After 90 instant steps from a GameTime of 0, this check is true.
+                // After the instant steps reach minute 90, this check is true.
                 if (GameTime == 90)
                 {
                     HopefulFix();
