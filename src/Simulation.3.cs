@@ -132,70 +132,70 @@ public partial class Simulation : MonoBehaviour
                 // the frame, so the childCount checks below still see the old hierarchy.
                 Destroy(KnockoutStage.transform.GetChild(0).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(0).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(0).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(0).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(1).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 2
+            if (KnockoutStage.transform.GetChild(1).GetChild(0).childCount > 0)// KnokcoutStage Face Off 2
             {
                 Destroy(KnockoutStage.transform.GetChild(1).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(1).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(1).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(1).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(2).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 3
+            if (KnockoutStage.transform.GetChild(2).GetChild(0).childCount > 0)// KnokcoutStage Face Off 3
             {
                 Destroy(KnockoutStage.transform.GetChild(2).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(2).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(2).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(2).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(3).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 4
+            if (KnockoutStage.transform.GetChild(3).GetChild(0).childCount > 0)// KnokcoutStage Face Off 4
             {
                 Destroy(KnockoutStage.transform.GetChild(3).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(3).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(3).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(3).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(4).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 5
+            if (KnockoutStage.transform.GetChild(4).GetChild(0).childCount > 0)// KnokcoutStage Face Off 5
             {
                 Destroy(KnockoutStage.transform.GetChild(4).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(4).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(4).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(4).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(5).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 6
+            if (KnockoutStage.transform.GetChild(5).GetChild(0).childCount > 0)// KnokcoutStage Face Off 6
             {
                 Destroy(KnockoutStage.transform.GetChild(5).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(5).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(5).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(5).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(6).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 7
+            if (KnockoutStage.transform.GetChild(6).GetChild(0).childCount > 0)// KnokcoutStage Face Off 7
             {
                 Destroy(KnockoutStage.transform.GetChild(6).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(6).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(6).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(6).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (KnockoutStage.transform.GetChild(7).GetChild(0).GetChild(0).childCount > 0)// KnokcoutStage Face Off 8
+            if (KnockoutStage.transform.GetChild(7).GetChild(0).childCount > 0)// KnokcoutStage Face Off 8
             {
                 Destroy(KnockoutStage.transform.GetChild(7).GetChild(0).GetChild(0).gameObject);
             }
-            if (KnockoutStage.transform.GetChild(7).GetChild(1).GetChild(0).childCount > 0)
+            if (KnockoutStage.transform.GetChild(7).GetChild(1).childCount > 0)
             {
                 Destroy(KnockoutStage.transform.GetChild(7).GetChild(1).GetChild(0).gameObject);
             }
@@ -332,16 +332,16 @@ public partial class Simulation : MonoBehaviour
             {
                 Destroy(Final.transform.GetChild(0).GetChild(0).GetChild(0).gameObject);
             }
-            if (Final.transform.GetChild(0).GetChild(1).GetChild(0).childCount > 0)
+            if (Final.transform.GetChild(0).GetChild(1).childCount > 0)
             {
                 Destroy(Final.transform.GetChild(0).GetChild(1).GetChild(0).gameObject);
             }
 
-            if (Final.transform.GetChild(1).GetChild(0).GetChild(0).childCount > 0) // Third Match Match
+            if (Final.transform.GetChild(1).GetChild(0).childCount > 0) // Third Match Match
             {
                 Destroy(Final.transform.GetChild(1).GetChild(0).GetChild(0).gameObject);
             }
-            if (Final.transform.GetChild(1).GetChild(1).GetChild(0).childCount > 0)
+            if (Final.transform.GetChild(1).GetChild(1).childCount > 0)
             {
                 Destroy(Final.transform.GetChild(1).GetChild(1).GetChild(0).gameObject);
             }
