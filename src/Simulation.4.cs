@@ -52,6 +52,7 @@ public partial class Simulation : MonoBehaviour
                     {
                         // Retries keep the same delay as a normal step. With few distinct nations
                         // left, the round can take many intervals to fill.
+                        if(d == KnockoutStageTeams.Length) f = 2;
                         Invoke("BlackDiceElimination", InvokeTimeDices);
                     }
 
@@ -127,6 +128,7 @@ public partial class Simulation : MonoBehaviour
                     if(canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[0] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[1] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[2] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[3] || 
                         canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[4] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[5] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[6] || canvas.GetComponent<NationSelecetion>().Nations[i] == QuarterFinalTeams[7])
                     {
+                        if(d == QuarterFinalTeams.Length) f = 2;
                         Invoke("BlackDiceElimination", InvokeTimeDices);
                     }
 
@@ -197,6 +199,7 @@ public partial class Simulation : MonoBehaviour
                     // exactly 4 entries.
                     if(canvas.GetComponent<NationSelecetion>().Nations[i] == SemiFinalTeams[0] || canvas.GetComponent<NationSelecetion>().Nations[i] == SemiFinalTeams[1] || canvas.GetComponent<NationSelecetion>().Nations[i] == SemiFinalTeams[2] || canvas.GetComponent<NationSelecetion>().Nations[i] == SemiFinalTeams[3])
                     {
+                        if(d == SemiFinalTeams.Length) f = 2;
                         Invoke("BlackDiceElimination", InvokeTimeDices);
                     }
 
@@ -268,6 +271,7 @@ public partial class Simulation : MonoBehaviour
                     // third-place match in the same draw.
                     if(canvas.GetComponent<NationSelecetion>().Nations[i] == FinalTeams[0] || canvas.GetComponent<NationSelecetion>().Nations[i] == FinalTeams[1] || canvas.GetComponent<NationSelecetion>().Nations[i] == ThirdTeams[0] || canvas.GetComponent<NationSelecetion>().Nations[i] == ThirdTeams[1])
                     {
+                        if(d == FinalTeams.Length + ThirdTeams.Length) f = 2;
                         Invoke("BlackDiceElimination", InvokeTimeDices);
                     }
 
