@@ -195,9 +195,9 @@ public partial class Simulation : MonoBehaviour
     public void AdFun()
     {
         if (PlayerPrefs.GetInt("NoAds", 0) == 0) { 
-            // The counter only increments while below 5, so it climbs 1..5 and then stays at 5;
-            // the reset to 0 below requires "v" to equal 6, which this method never writes.
-            if (PlayerPrefs.GetInt("v") < 5)
+            // The counter only increments while below 6, so it climbs 1..6;
+            // the reset to 0 below fires when "v" reaches 6, restarting the cycle.
+            if (PlayerPrefs.GetInt("v") < 6)
             {
                 PlayerPrefs.SetInt("v", PlayerPrefs.GetInt("v") + 1);
             }
