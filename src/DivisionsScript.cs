@@ -104,8 +104,7 @@ public partial class DivisionsScript : MonoBehaviour
                     LeagueA.gameObject.transform.parent.GetChild(3).localPosition = new Vector2(340,-42);
                     LeagueA.gameObject.transform.parent.GetChild(10).localPosition = new Vector2(340,20);
 
-                    // Child 11 is hidden here, but the return branch never re-enables it, so it
-                    // stays hidden after going back to standings.
+                    // These children are hidden here and shown again by the return branch.
                     LeagueA.gameObject.transform.parent.GetChild(6).gameObject.SetActive(false);
                     LeagueA.gameObject.transform.parent.GetChild(7).gameObject.SetActive(false);
                     LeagueA.gameObject.transform.parent.GetChild(8).gameObject.SetActive(false);
@@ -147,6 +146,7 @@ public partial class DivisionsScript : MonoBehaviour
                     LeagueA.gameObject.transform.parent.GetChild(6).gameObject.SetActive(true);
                     LeagueA.gameObject.transform.parent.GetChild(7).gameObject.SetActive(true);
                     LeagueA.gameObject.transform.parent.GetChild(8).gameObject.SetActive(true);
+                    LeagueA.gameObject.transform.parent.GetChild(11).gameObject.SetActive(true);
                     LeagueA.gameObject.transform.parent.GetChild(12).gameObject.SetActive(true);
                     LeagueA.gameObject.transform.parent.GetChild(13).gameObject.SetActive(true);
                     LeagueA.gameObject.transform.parent.GetChild(14).gameObject.SetActive(true);
@@ -210,6 +210,7 @@ public partial class DivisionsScript : MonoBehaviour
                     LeagueB.gameObject.transform.parent.GetChild(6).gameObject.SetActive(true);
                     LeagueB.gameObject.transform.parent.GetChild(7).gameObject.SetActive(true);
                     LeagueB.gameObject.transform.parent.GetChild(8).gameObject.SetActive(true);
+                    LeagueB.gameObject.transform.parent.GetChild(11).gameObject.SetActive(true);
                     LeagueB.gameObject.transform.parent.GetChild(12).gameObject.SetActive(true);
                     LeagueB.gameObject.transform.parent.GetChild(13).gameObject.SetActive(true);
                     LeagueB.gameObject.transform.parent.GetChild(14).gameObject.SetActive(true);
@@ -272,6 +273,7 @@ public partial class DivisionsScript : MonoBehaviour
                     LeagueC.gameObject.transform.parent.GetChild(6).gameObject.SetActive(true);
                     LeagueC.gameObject.transform.parent.GetChild(7).gameObject.SetActive(true);
                     LeagueC.gameObject.transform.parent.GetChild(8).gameObject.SetActive(true);
+                    LeagueC.gameObject.transform.parent.GetChild(11).gameObject.SetActive(true);
                     LeagueC.gameObject.transform.parent.GetChild(12).gameObject.SetActive(true);
                     LeagueC.gameObject.transform.parent.GetChild(13).gameObject.SetActive(true);
                     LeagueC.gameObject.transform.parent.GetChild(14).gameObject.SetActive(true);
