@@ -30,11 +30,9 @@ public partial class DivisionsScript : MonoBehaviour
       {
         // The check covers every slot from 0 to teams - 1 in all three leagues, including slots
         // this pass has not reached yet, so whatever those slots still hold counts as taken. It
-        // also runs on the call where d equals teams, so a league switch, and the final finish,
-        // happen only once a draw misses every slot. The pool therefore needs more distinct
-        // nations than 3 × teams. For six teams that is at least 19, because once 18 are placed
-        // every draw from an 18-nation pool would match.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        // is skipped on the call where d equals teams, which places no nation, so a league
+        // switch and the final finish need no fresh draw and 3 × teams nations are enough.
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -53,7 +51,7 @@ public partial class DivisionsScript : MonoBehaviour
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[2] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[3] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[4] ||
-            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[5])
+            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[5]))
         {
           // A refused draw leaves d and currentLeague unchanged, so the same slot is tried again
           // after another InvokeTime. Each refusal adds one call and one delay to the run.
@@ -137,7 +135,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check as for six teams, over slots 0 to 7 of each league. Every Teams
         // array needs at least eight entries, and the pool needs more than 24 distinct nations. A
         // run without refusals takes 27 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -162,7 +160,7 @@ public partial class DivisionsScript : MonoBehaviour
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[4] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[5] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[6] ||
-           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[7])
+           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[7]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -224,7 +222,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 9 of each league. Every Teams array needs at
         // least ten entries, and the pool needs more than 30 distinct nations. A run without
         // refusals takes 33 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -255,7 +253,7 @@ public partial class DivisionsScript : MonoBehaviour
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[6] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[7] ||
            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[8] ||
-           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[9])
+           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[9]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -316,7 +314,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 11 of each league. Every Teams array needs at
         // least twelve entries, and the pool needs more than 36 distinct nations. A run without
         // refusals takes 39 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -353,7 +351,7 @@ public partial class DivisionsScript : MonoBehaviour
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[8] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[9] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[10] ||
-            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[11])
+            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[11]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -413,7 +411,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 13 of each league. Every Teams array needs at
         // least fourteen entries, and the pool needs more than 42 distinct nations. A run without
         // refusals takes 45 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -456,7 +454,7 @@ public partial class DivisionsScript : MonoBehaviour
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[10] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[11] ||
             simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[12] ||
-            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[13])
+            simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[13]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -516,7 +514,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 15 of each league. Every Teams array needs at
         // least sixteen entries, and the pool needs more than 48 distinct nations. A run without
         // refusals takes 51 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -565,7 +563,7 @@ public partial class DivisionsScript : MonoBehaviour
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[12] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[13] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[14] ||
-          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[15])
+          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[15]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -625,7 +623,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 17 of each league. Every Teams array needs at
         // least eighteen entries, and the pool needs more than 54 distinct nations. A run without
         // refusals takes 57 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -680,7 +678,7 @@ public partial class DivisionsScript : MonoBehaviour
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[14] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[15] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[16] ||
-          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[17])
+          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[17]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
@@ -740,7 +738,7 @@ public partial class DivisionsScript : MonoBehaviour
         // This is the same check over slots 0 to 19 of each league, the largest size handled.
         // Every Teams array needs at least twenty entries, and the pool needs more than 60
         // distinct nations. A run without refusals takes 63 calls.
-        if (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
+        if (d < teams && (simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[0] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[1] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[2] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueA.GetComponent<LeagueScript>().Teams[3] ||
@@ -801,7 +799,7 @@ public partial class DivisionsScript : MonoBehaviour
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[16] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[17] ||
           simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[18] ||
-          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[19])
+          simObject.transform.parent.GetComponent<NationSelecetion>().Nations[NationIndex] == LeagueC.GetComponent<LeagueScript>().Teams[19]))
         {
           // The draw is refused, and the same slot is tried again after another InvokeTime.
           Invoke("BlackDice", InvokeTime);
