@@ -50,6 +50,21 @@ public class DivisionTests
     }
 
     [Fact]
+    public void ADrawFromAPoolOfThreeLeaguesTeamsEnds()
+    {
+        Play.Game();
+        Play.Pool(custom: false, europe: false, asia: true, africa: true);
+        Play.Do("Simulation.GameModeChange 2");
+        Play.Do("Simulation.NumberLeagueTeams 3");
+        Play.Do("Simulation.DuplicatesChange true");
+        Play.Do("Simulation.CreateTournament");
+        Assert.True(EngineLoop.RunUntilIdle(Host.Bound));
+        var division = Play.Get<DivisionsScript>();
+        Assert.Equal(Names(Play.Get<NationSelecetion>().Nations), Names(new[] { division.LeagueA, division.LeagueB, division.LeagueC }.SelectMany(l => L(l).Teams.Take(8))));
+        Assert.True(division.transform.GetChild(3).GetComponent<UnityEngine.UI.Button>().interactable);
+    }
+
+    [Fact]
     public void WithRegionOneTheTopTeamsQualifyForThePlayoffGroups()
     {
         DivisionsScript division = Divisions(1, 5);

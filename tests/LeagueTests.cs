@@ -79,6 +79,28 @@ public class LeagueTests
         Assert.False(league.complte);
         Play.Do("LeagueScript.MatchReal");
         Assert.False(league.matchScren.activeSelf || league.RealSimulation);
+        Assert.True(league.transform.parent.GetChild(10).gameObject.activeSelf);
+
+        // Instant results switched on during a live match play out its remaining minutes.
+        league.SimStart();
+        EngineLoop.RunFor(45 * 0.01f);
+        Play.Do("Simulation.InstantResultChange true");
+        Table(league, 2);
+    }
+
+    [Fact]
+    public void ADrawFromAPoolOfTheLeaguesSizeEnds()
+    {
+        Play.Game();
+        Play.Pool(custom: true, europe: false, asia: false, africa: false);
+        Play.Do("Simulation.GameModeChange 1");
+        Play.Do("Simulation.NumberLeagueTeams 0");
+        Play.Do("Simulation.DuplicatesChange true");
+        Play.Do("Simulation.CreateTournament");
+        Assert.True(EngineLoop.RunUntilIdle(Host.Bound));
+        LeagueScript league = Play.Get<LeagueScript>();
+        Assert.Equal(Play.Get<NationSelecetion>().RestNations.OrderBy(n => n.name), league.Teams.Take(2).OrderBy(n => n.name));
+        Assert.True(league.transform.parent.GetChild(1).GetComponent<Button>().interactable);
     }
 
     /// <summary>Slots 0-2 level on 3 points with goal differences 0, -1, +1; the rule of one comparison with the team placed last gave 0, +1, -1.</summary>

@@ -105,6 +105,10 @@ public class NationTests
         Assert.Contains(edited, Ns.NorthAmerica);
         Assert.DoesNotContain("Brazil", Options);
         Assert.Equal("Pindorama", PlayerPrefs.GetString(id + "Name"));
+        Play.Do("EditNation.LevelUpdate 250");
+        Play.Do("EditNation.Save");
+        Assert.Equal(70, Ns.Nations.Select(n => n.name).Distinct().Count());
+        Assert.Equal(250, Ns.Nations.Single(n => n.name == "Pindorama").GetComponent<NationScript>().NationLevel);
         PlayerPrefs.Save();
 
         Play.Game(prefs);

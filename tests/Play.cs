@@ -36,6 +36,16 @@ static class Play
         Assert.True(output == "", command + ": " + output + Environment.NewLine + string.Join(Environment.NewLine, EngineLoop.Errors));
     }
 
+    /// <summary>Chooses the nation pools on the team screen and confirms them.</summary>
+    public static void Pool(bool custom, bool europe, bool asia, bool africa)
+    {
+        Do("ActiveTeamsScript.CustomChange " + custom);
+        Do("ActiveTeamsScript.EuropeChange " + europe);
+        Do("ActiveTeamsScript.AsiaChange " + asia);
+        Do("ActiveTeamsScript.AfricaChange " + africa);
+        Do("ActiveTeamsScript.Confrim");
+    }
+
     public static T Get<T>() where T : Component => EngineLoop.Find<T>();
     public static GameObject Object(string name) => EngineLoop.Objects.FirstOrDefault(o => o.name == name);
     public static string Text(GameObject o) => o.GetComponent<TextMeshProUGUI>().text;

@@ -117,6 +117,19 @@ public class TournamentTests
     }
 
     [Fact]
+    public void LeavingAfterOneSemiFinalClearsTheBracket()
+    {
+        Simulation sim = Settings(0, false, true);
+        Play.Do("Simulation.CreateTournament");
+        Play.Do("Simulation.SimulateGS2");
+        Play.Do("Simulation.SimulateGS2");
+        Assert.Equal(1, sim.Final.transform.GetChild(0).GetChild(0).childCount);
+        Play.Do("Simulation.ResetGS2");
+        Assert.Equal(0, sim.Final.transform.GetChild(0).GetChild(0).childCount);
+        Assert.Equal(0, sim.currentStage);
+    }
+
+    [Fact]
     public void ALiveKnockoutRoundShowsTheMinutes()
     {
         Simulation sim = Settings(0, true, false);
