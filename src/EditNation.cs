@@ -27,7 +27,7 @@ public class EditNation : MonoBehaviour
     /// Index into instateatedTeams of the entry whose ID matched the selected team. It is only
     /// rewritten when a match is found.
     /// </summary>
-    private int q;
+    private int savedCopyIndex;
 
 
     [Header("Edit Variables")]
@@ -106,7 +106,7 @@ public class EditNation : MonoBehaviour
             if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
             {
                 preCreated = true;
-                q = i;
+                savedCopyIndex = i;
             }
         }
         transform.GetChild(3).GetComponent<Button>().interactable = true;
@@ -248,13 +248,13 @@ public class EditNation : MonoBehaviour
         }
 
         // A built-in team counts as saved once a copy of it is in instateatedTeams, which the
-        // create path in Save adds. If several copies match, q ends on the last one.
+        // create path in Save adds. If several copies match, savedCopyIndex ends on the last one.
         for (int i = 0; i < canvas.GetComponent<NationSelecetion>().instateatedTeams.Count; i++)
         {
             if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
             {
                 preCreated = true;
-                q = i;
+                savedCopyIndex = i;
             }
         }
 
@@ -460,7 +460,7 @@ public class EditNation : MonoBehaviour
                 canvas.GetComponent<NationSelecetion>().instateatedCreatedTeams[id - 301].name = Name;
             }
 
-            else if (canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().ID == id)
+            else if (canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().ID == id)
             {
                 // Built-in teams use ID-first keys. For example, ID 12 gives "12Flag", which
                 // cannot collide with the name-first keys of created teams.
@@ -472,35 +472,35 @@ public class EditNation : MonoBehaviour
 
                 
 
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().NationLevel = Level;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().ContinentID = continentID;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().Ratio = ratio;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].transform.GetChild(1).GetComponent<Image>().sprite = Flag;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().NationLevel = Level;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().ContinentID = continentID;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().Ratio = ratio;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].transform.GetChild(1).GetComponent<Image>().sprite = Flag;
 
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().en = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().fr = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().br = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().es = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().de = Name;
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().it = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().en = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().fr = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().br = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().es = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().de = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().it = Name;
 
-                if (canvas.GetComponent<NationSelecetion>().instateatedTeams[q].GetComponent<NationScript>().Ratio == 1)
+                if (canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].GetComponent<NationScript>().Ratio == 1)
                 {
 
-                    canvas.GetComponent<NationSelecetion>().instateatedTeams[q].transform.GetChild(1).GetComponent<RectTransform>().sizeDelta = new Vector2(110, 110);
+                    canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].transform.GetChild(1).GetComponent<RectTransform>().sizeDelta = new Vector2(110, 110);
                 }
                 else
                 {
-                    canvas.GetComponent<NationSelecetion>().instateatedTeams[q].transform.GetChild(1).GetComponent<RectTransform>().sizeDelta = new Vector2(110, 110);
+                    canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].transform.GetChild(1).GetComponent<RectTransform>().sizeDelta = new Vector2(110, 110);
                 }
 
                 
 
-                canvas.GetComponent<NationSelecetion>().instateatedTeams[q].name = Name;
+                canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex].name = Name;
 
                 // The selected slot s in BackUp now points to the edited copy.
-                canvas.GetComponent<NationSelecetion>().BackUp[s] = canvas.GetComponent<NationSelecetion>().instateatedTeams[q];
+                canvas.GetComponent<NationSelecetion>().BackUp[s] = canvas.GetComponent<NationSelecetion>().instateatedTeams[savedCopyIndex];
             }
         }
 
@@ -547,7 +547,7 @@ public class EditNation : MonoBehaviour
 
             canvas.GetComponent<NationSelecetion>().Nations[s] = x;
             preCreated = true;
-            q = canvas.GetComponent<NationSelecetion>().instateatedTeams.Count - 1;
+            savedCopyIndex = canvas.GetComponent<NationSelecetion>().instateatedTeams.Count - 1;
         }
 
         // Lists and rankings are refreshed only after every path has written its changes.

@@ -101,7 +101,7 @@ public partial class Simulation : MonoBehaviour
     int team = 0;
     int group = 0;
     int stage = 0;
-    bool t;
+    bool textsStarted;
     public int p = 0;
     [Header("Text Translation")]
     public List<TextScript> texts;
@@ -221,7 +221,7 @@ public partial class Simulation : MonoBehaviour
     /// </summary>
     public void Starting()
     {
-        if (!t)
+        if (!textsStarted)
         {
             // p is advanced before rescheduling so each text is started once; the chain stops when
             // p reaches texts.Count.
@@ -233,12 +233,12 @@ public partial class Simulation : MonoBehaviour
             }
             else if (p == texts.Count)
             {
-                t = true;
+                textsStarted = true;
             }
         }
-        // Not an else: on the call that sets t, setup runs immediately in the same call. Any later
-        // call to Starting repeats it and appends the dropdown options a second time.
-        if (t)
+        // Not an else: on the call that sets textsStarted, setup runs immediately in the same call.
+        // Any later call to Starting repeats it and appends the dropdown options a second time.
+        if (textsStarted)
         {
            // Looked up by tag here rather than relying on the Inspector reference, and it must be
            // done before AdFun at the end of this block.
@@ -655,10 +655,10 @@ public partial class Simulation : MonoBehaviour
     /// </summary>
     public void QuilificationScreenActivate()
     {
-        Invoke(nameof(A), .45f);
+        Invoke(nameof(ShowQuilificationScreen), .45f);
     }
 
-    public void A()
+    public void ShowQuilificationScreen()
     {
         QuilificationScreen.SetActive(true);
     }
