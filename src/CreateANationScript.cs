@@ -478,8 +478,6 @@ public class TextureStore
         //save the 'b64_string' encoding of the incoming texture
         PlayerPrefs.SetString(tag, b64_string);
         PlayerPrefs.Save();
-
-        b64_string = null;
     }
 
     public static Texture2D ReadTextureFromPlayerPrefs(string tag, TextureFormat t)

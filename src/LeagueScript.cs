@@ -117,11 +117,9 @@ public partial class LeagueScript : MonoBehaviour
             // Start is called directly so the nation fills its name text and flag before they are
             // copied below.
             Teams[i].GetComponent<NationScript>().Start();
-            TextMeshProUGUI teamId = TeamObjects[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>();
             // Each nation's child 0 holds its name text and child 1 its flag image. Refresh relies
             // on the same layout.
-            TextMeshProUGUI teamInts = Teams[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>();
-            teamId.text = teamInts.text;
+            TeamObjects[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Teams[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text;
 
             if (Teams[i].GetComponent<NationScript>().Ratio == 1)
             {
@@ -158,13 +156,10 @@ public partial class LeagueScript : MonoBehaviour
     {
         for (int i = 0; i < teamsInt; i++)
         {
-            TextMeshProUGUI teamId = TeamObjects[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>();
-
             // Start is re-run so a colour change reaches the nation's text before it is copied.
             // This needs Starting to have filled Teams and TeamObjects first.
             Teams[i].GetComponent<NationScript>().Start();
-            TextMeshProUGUI teamInts = Teams[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>();
-            teamId.text = teamInts.text;
+            TeamObjects[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Teams[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text;
 
             if (Teams[i].GetComponent<NationScript>().Ratio == 1)
             {
