@@ -283,9 +283,9 @@ public partial class Simulation : MonoBehaviour
                             ThirdTeams[d] = canvas.GetComponent<NationSelecetion>().Nations[i];
                         }
                         else{
-                            // The fixed offset 2 assumes FinalTeams.Length is 2; d-2 maps d of 2
-                            // and 3 onto FinalTeams[0] and [1].
-                            FinalTeams[d-2] = canvas.GetComponent<NationSelecetion>().Nations[i];
+                            // The offset is the count of ThirdTeams slots filled first; d of 2
+                            // and 3 map onto FinalTeams[0] and [1].
+                            FinalTeams[d - FinalTeams.Length] = canvas.GetComponent<NationSelecetion>().Nations[i];
                         }
                         d ++;
                         Invoke("BlackDiceElimination", InvokeTimeDices);
@@ -305,7 +305,7 @@ public partial class Simulation : MonoBehaviour
                             ThirdTeams[d] = canvas.GetComponent<NationSelecetion>().Nations[i];
                         }
                         else{
-                            FinalTeams[d-2] = canvas.GetComponent<NationSelecetion>().Nations[i];
+                            FinalTeams[d - FinalTeams.Length] = canvas.GetComponent<NationSelecetion>().Nations[i];
                         }
                         d ++;
                         Invoke("BlackDiceElimination", InvokeTimeDices);

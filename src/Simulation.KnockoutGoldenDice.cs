@@ -409,8 +409,8 @@ public partial class Simulation : MonoBehaviour
                             {
                                 // With d at 2 or 3 this writes FinalTeams[0] and FinalTeams[1], so
                                 // the third-place pair is always drawn before the final pair. The
-                                // d - 2 offset assumes ThirdTeams holds exactly 2 slots.
-                                FinalTeams[d-2] = canvas.GetComponent<NationSelecetion>().Nations[a];
+                                // The offset is the count of ThirdTeams slots filled first.
+                                FinalTeams[d - FinalTeams.Length] = canvas.GetComponent<NationSelecetion>().Nations[a];
                             }
                             d++;
                             // Handing over after goldenTeams picks can leave the final pair
@@ -450,7 +450,7 @@ public partial class Simulation : MonoBehaviour
                             }
                             else
                             {
-                                FinalTeams[d - 2] = canvas.GetComponent<NationSelecetion>().Nations[a];
+                                FinalTeams[d - FinalTeams.Length] = canvas.GetComponent<NationSelecetion>().Nations[a];
                             }
                             d++;
                             Invoke("GoldenDiceElimination", InvokeTimeDices);

@@ -321,7 +321,7 @@ public partial class Simulation : MonoBehaviour
             }
             else
             {
-                FinalTeams[currentTeamInt - 2] = canvas.GetComponent<NationSelecetion>().Nations[nat];
+                FinalTeams[currentTeamInt - FinalTeams.Length] = canvas.GetComponent<NationSelecetion>().Nations[nat];
             }
 
             // Redraw happens after either branch, so both the final and third-place rows refresh
