@@ -121,7 +121,7 @@ public partial class LeagueScript : MonoBehaviour
                 // pass.
                 if (GameTime == 90)
                 {
-                    HopefulFix();
+                    GetMatchRowStats();
                     StopCoroutine(Match(speed));
                     isSimulating = false;
                     // Exactly one of the three result branches runs, because the comparisons of
@@ -318,7 +318,7 @@ public partial class LeagueScript : MonoBehaviour
                 // After the instant steps reach minute 90, this check is true.
                 if (GameTime == 90)
                 {
-                    HopefulFix();
+                    GetMatchRowStats();
                     StopCoroutine(Match(speed));
                     isSimulating = false;
                     if (ScoreA > ScoreB)

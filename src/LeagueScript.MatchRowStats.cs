@@ -12,7 +12,7 @@ public partial class LeagueScript : MonoBehaviour
     /// <summary>
     /// Rebuilds the stats of the match row at index counterT under matchScren.
     /// </summary>
-    public void HopefulFix()
+    public void GetMatchRowStats()
     {
         matchScren.transform.GetChild(counterT).GetComponent<MatchData>().GetStats();
     }
