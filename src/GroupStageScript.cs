@@ -85,8 +85,8 @@ public class GroupStageScript : MonoBehaviour
             PointsBack.Add(0);
             GD.Add(0);
             // Each pick is independent, so the same nation can be drawn for more than one slot.
-            int ConutiresLen = Random.Range(0, canvas.GetComponent<NationSelecetion>().Nations.Count);
-            Teams[i] = canvas.GetComponent<NationSelecetion>().Nations[ConutiresLen];
+            int nationIndex = Random.Range(0, canvas.GetComponent<NationSelecetion>().Nations.Count);
+            Teams[i] = canvas.GetComponent<NationSelecetion>().Nations[nationIndex];
             // Row i is the i-th child of this object's second child. Rows are taken by their
             // current sibling position, so this should run before any sorting has moved them.
             TeamObjects[i] = this.gameObject.transform.GetChild(1).GetChild(i).gameObject;
