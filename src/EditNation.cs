@@ -100,15 +100,7 @@ public class EditNation : MonoBehaviour
         continentListUpdate();
         nation = canvas.GetComponent<NationSelecetion>().Nations[0];
         id = nation.GetComponent<NationScript>().ID;
-        preCreated = id > 300;
-        for (int i = 0; i < canvas.GetComponent<NationSelecetion>().instateatedTeams.Count; i++)
-        {
-            if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
-            {
-                preCreated = true;
-                savedCopyIndex = i;
-            }
-        }
+        FindSavedCopy();
         transform.GetChild(3).GetComponent<Button>().interactable = true;
 
 
@@ -236,27 +228,7 @@ public class EditNation : MonoBehaviour
 
 
         id = nation.GetComponent<NationScript>().ID;
-
-        // IDs above 300 mark created teams, which Save writes under their own keys.
-        if (id > 300)
-        {
-            preCreated = true;
-        }
-        else
-        {
-            preCreated = false;
-        }
-
-        // A built-in team counts as saved once a copy of it is in instateatedTeams, which the
-        // create path in Save adds. If several copies match, savedCopyIndex ends on the last one.
-        for (int i = 0; i < canvas.GetComponent<NationSelecetion>().instateatedTeams.Count; i++)
-        {
-            if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
-            {
-                preCreated = true;
-                savedCopyIndex = i;
-            }
-        }
+        FindSavedCopy();
 
         Flag = b.transform.GetChild(1).GetComponent<Image>().sprite;
         Name = b.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text;
@@ -407,6 +379,24 @@ public class EditNation : MonoBehaviour
             transform.GetChild(2).GetComponent<TMP_InputField>().text = "300";
         }
         CheckCase();
+    }
+
+    /// <summary>
+    /// IDs above 300 mark created teams, which Save writes under their own keys. A built-in team
+    /// counts as saved once a copy of it is in instateatedTeams, which the create path in Save
+    /// adds. If several copies match, savedCopyIndex ends on the last one.
+    /// </summary>
+    void FindSavedCopy()
+    {
+        preCreated = id > 300;
+        for (int i = 0; i < canvas.GetComponent<NationSelecetion>().instateatedTeams.Count; i++)
+        {
+            if (id == canvas.GetComponent<NationSelecetion>().instateatedTeams[i].GetComponent<NationScript>().ID)
+            {
+                preCreated = true;
+                savedCopyIndex = i;
+            }
+        }
     }
 
     public void Save()
