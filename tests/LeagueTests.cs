@@ -10,9 +10,10 @@ public class LeagueTests
 {
     static int Number(Transform row, int column) => Convert.ToInt32(row.GetChild(column).GetComponent<TextMeshProUGUI>().text);
 
-    static LeagueScript League(int teamsOption, bool automatic, bool instant)
+    static LeagueScript League(int teamsOption, bool automatic, bool instant, Action pool = null)
     {
         Play.Game();
+        pool?.Invoke();
         Play.Do("Simulation.GameModeChange 1");
         Play.Do("Simulation.NumberLeagueTeams " + teamsOption);
         Play.Do("Simulation.DuplicatesChange true");
@@ -91,14 +92,8 @@ public class LeagueTests
     [Fact]
     public void ADrawFromAPoolOfTheLeaguesSizeEnds()
     {
-        Play.Game();
-        Play.Pool(custom: true, europe: false, asia: false, africa: false);
-        Play.Do("Simulation.GameModeChange 1");
-        Play.Do("Simulation.NumberLeagueTeams 0");
-        Play.Do("Simulation.DuplicatesChange true");
-        Play.Do("Simulation.CreateTournament");
+        LeagueScript league = League(0, false, true, () => Play.Pool(custom: true, europe: false, asia: false, africa: false));
         Assert.True(EngineLoop.RunUntilIdle(Host.Bound));
-        LeagueScript league = Play.Get<LeagueScript>();
         Assert.Equal(Play.Get<NationSelecetion>().RestNations.OrderBy(n => n.name), league.Teams.Take(2).OrderBy(n => n.name));
         Assert.True(league.transform.parent.GetChild(1).GetComponent<Button>().interactable);
     }
